@@ -9,7 +9,7 @@ namespace Kvaser.CanKing.Protos.Measurement {
 
 #region Messages
 [global::System.Diagnostics.DebuggerDisplayAttribute("{ToString(),nq}")]
-public sealed class TargetNodeProperties : pb::IMessage<TargetNodeProperties>
+public sealed partial class TargetNodeProperties : pb::IMessage<TargetNodeProperties>
     , pb::IBufferMessage
 {
 
@@ -87,12 +87,12 @@ public sealed class TargetNodeProperties : pb::IMessage<TargetNodeProperties>
 
   /// <summary>Field number for the "baseNode" field.</summary>
   public const int BaseNodeFieldNumber = 1;
-  private global::Kvaser.CanKing.Protos.Common.BaseNodeProperties baseNode_;
+  private global::Kvaser.CanKing.Protos.Measurement.BaseNodeProperties baseNode_;
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute]
   [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-  public global::Kvaser.CanKing.Protos.Common.BaseNodeProperties BaseNode {
+  public global::Kvaser.CanKing.Protos.Measurement.BaseNodeProperties BaseNode {
     get { return baseNode_; }
     set {
       baseNode_ = value;
@@ -118,10 +118,10 @@ public sealed class TargetNodeProperties : pb::IMessage<TargetNodeProperties>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute]
   [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-  public global::Kvaser.CanKing.Protos.Common.MessageLoggerSettings MessageLoggerSettings {
+  public global::Kvaser.CanKing.Protos.Measurement.MessageLoggerSettings MessageLoggerSettings {
     // Returns null unless this is the active case, so reading a setting of another kind never
     // throws and never shows a stale object.
-    get { return settingsCase_ == SettingsOneofCase.MessageLoggerSettings ? (global::Kvaser.CanKing.Protos.Common.MessageLoggerSettings) settings_ : null; }
+    get { return settingsCase_ == SettingsOneofCase.MessageLoggerSettings ? (global::Kvaser.CanKing.Protos.Measurement.MessageLoggerSettings) settings_ : null; }
     set {
       // Assigning any member of the oneof replaces whichever member was set before, and assigning
       // null clears the whole oneof to None, not just this member.
@@ -136,8 +136,8 @@ public sealed class TargetNodeProperties : pb::IMessage<TargetNodeProperties>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute]
   [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-  public global::Kvaser.CanKing.Protos.Common.SignalLoggerSettings SignalLoggerSettings {
-    get { return settingsCase_ == SettingsOneofCase.SignalLoggerSettings ? (global::Kvaser.CanKing.Protos.Common.SignalLoggerSettings) settings_ : null; }
+  public global::Kvaser.CanKing.Protos.Measurement.SignalLoggerSettings SignalLoggerSettings {
+    get { return settingsCase_ == SettingsOneofCase.SignalLoggerSettings ? (global::Kvaser.CanKing.Protos.Measurement.SignalLoggerSettings) settings_ : null; }
     set {
       settings_ = value;
       settingsCase_ = value == null ? SettingsOneofCase.None : SettingsOneofCase.SignalLoggerSettings;
@@ -150,8 +150,8 @@ public sealed class TargetNodeProperties : pb::IMessage<TargetNodeProperties>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute]
   [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-  public global::Kvaser.CanKing.Protos.Common.ServiceExtensionSettings ExtensionSettings {
-    get { return settingsCase_ == SettingsOneofCase.ExtensionSettings ? (global::Kvaser.CanKing.Protos.Common.ServiceExtensionSettings) settings_ : null; }
+  public global::Kvaser.CanKing.Protos.Measurement.ServiceExtensionSettings ExtensionSettings {
+    get { return settingsCase_ == SettingsOneofCase.ExtensionSettings ? (global::Kvaser.CanKing.Protos.Measurement.ServiceExtensionSettings) settings_ : null; }
     set {
       settings_ = value;
       settingsCase_ = value == null ? SettingsOneofCase.None : SettingsOneofCase.ExtensionSettings;
@@ -306,7 +306,7 @@ public sealed class TargetNodeProperties : pb::IMessage<TargetNodeProperties>
     // other leaves this one as it is.
     if (other.baseNode_ != null) {
       if (baseNode_ == null) {
-        BaseNode = new global::Kvaser.CanKing.Protos.Common.BaseNodeProperties();
+        BaseNode = new global::Kvaser.CanKing.Protos.Measurement.BaseNodeProperties();
       }
       BaseNode.MergeFrom(other.BaseNode);
     }
@@ -319,19 +319,19 @@ public sealed class TargetNodeProperties : pb::IMessage<TargetNodeProperties>
     switch (other.SettingsCase) {
       case SettingsOneofCase.MessageLoggerSettings:
         if (MessageLoggerSettings == null) {
-          MessageLoggerSettings = new global::Kvaser.CanKing.Protos.Common.MessageLoggerSettings();
+          MessageLoggerSettings = new global::Kvaser.CanKing.Protos.Measurement.MessageLoggerSettings();
         }
         MessageLoggerSettings.MergeFrom(other.MessageLoggerSettings);
         break;
       case SettingsOneofCase.SignalLoggerSettings:
         if (SignalLoggerSettings == null) {
-          SignalLoggerSettings = new global::Kvaser.CanKing.Protos.Common.SignalLoggerSettings();
+          SignalLoggerSettings = new global::Kvaser.CanKing.Protos.Measurement.SignalLoggerSettings();
         }
         SignalLoggerSettings.MergeFrom(other.SignalLoggerSettings);
         break;
       case SettingsOneofCase.ExtensionSettings:
         if (ExtensionSettings == null) {
-          ExtensionSettings = new global::Kvaser.CanKing.Protos.Common.ServiceExtensionSettings();
+          ExtensionSettings = new global::Kvaser.CanKing.Protos.Measurement.ServiceExtensionSettings();
         }
         ExtensionSettings.MergeFrom(other.ExtensionSettings);
         break;
@@ -362,7 +362,7 @@ public sealed class TargetNodeProperties : pb::IMessage<TargetNodeProperties>
         break;
       case 10: {
         if (baseNode_ == null) {
-          BaseNode = new global::Kvaser.CanKing.Protos.Common.BaseNodeProperties();
+          BaseNode = new global::Kvaser.CanKing.Protos.Measurement.BaseNodeProperties();
         }
         input.ReadMessage(BaseNode);
         break;
@@ -379,7 +379,7 @@ public sealed class TargetNodeProperties : pb::IMessage<TargetNodeProperties>
       case 26: {
         // A new builder is used instead of editing the current value in place, so the instance
         // held before the read is never changed by parsing.
-        global::Kvaser.CanKing.Protos.Common.MessageLoggerSettings subBuilder = new global::Kvaser.CanKing.Protos.Common.MessageLoggerSettings();
+        global::Kvaser.CanKing.Protos.Measurement.MessageLoggerSettings subBuilder = new global::Kvaser.CanKing.Protos.Measurement.MessageLoggerSettings();
         if (settingsCase_ == SettingsOneofCase.MessageLoggerSettings) {
           subBuilder.MergeFrom(MessageLoggerSettings);
         }
@@ -388,7 +388,7 @@ public sealed class TargetNodeProperties : pb::IMessage<TargetNodeProperties>
         break;
       }
       case 34: {
-        global::Kvaser.CanKing.Protos.Common.SignalLoggerSettings subBuilder = new global::Kvaser.CanKing.Protos.Common.SignalLoggerSettings();
+        global::Kvaser.CanKing.Protos.Measurement.SignalLoggerSettings subBuilder = new global::Kvaser.CanKing.Protos.Measurement.SignalLoggerSettings();
         if (settingsCase_ == SettingsOneofCase.SignalLoggerSettings) {
           subBuilder.MergeFrom(SignalLoggerSettings);
         }
@@ -397,7 +397,7 @@ public sealed class TargetNodeProperties : pb::IMessage<TargetNodeProperties>
         break;
       }
       case 42: {
-        global::Kvaser.CanKing.Protos.Common.ServiceExtensionSettings subBuilder = new global::Kvaser.CanKing.Protos.Common.ServiceExtensionSettings();
+        global::Kvaser.CanKing.Protos.Measurement.ServiceExtensionSettings subBuilder = new global::Kvaser.CanKing.Protos.Measurement.ServiceExtensionSettings();
         if (settingsCase_ == SettingsOneofCase.ExtensionSettings) {
           subBuilder.MergeFrom(ExtensionSettings);
         }
@@ -414,7 +414,7 @@ public sealed class TargetNodeProperties : pb::IMessage<TargetNodeProperties>
 /// Settings used for a measurement.
 /// </summary>
 [global::System.Diagnostics.DebuggerDisplayAttribute("{ToString(),nq}")]
-public sealed class MeasurementSetup : pb::IMessage<MeasurementSetup>
+public sealed partial class MeasurementSetup : pb::IMessage<MeasurementSetup>
     , pb::IBufferMessage
 {
 

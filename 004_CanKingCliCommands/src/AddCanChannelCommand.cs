@@ -249,7 +249,7 @@ namespace CanKingCli.Commands
         {
             var configuration = new CanChannelConfiguration()
             {
-                CanMode = settings.BitRateDataPhase == 0 ? CanMode.Can20 : CanMode.CanFd,
+                CanMode = settings.BitRateDataPhase == 0 ? CanMode.Can : CanMode.CanFd,
                 AccessMode = settings.AccessMode,
                 SilentMode = settings.SilentMode,
                 BusParamsBitRate = settings.BitRate,
@@ -268,8 +268,8 @@ namespace CanKingCli.Commands
             // its tq formula.
             if (settings.BitRateDataPhase > 0)
             {
-                configuration.BusParamsDataPhaseBitRate = settings.BitRateDataPhase;
-                configuration.BusParamsDataPhase = new CanBusParams
+                configuration.BusParamsBitRateFd = settings.BitRateDataPhase;
+                configuration.BusParamsFd = new CanBusParams
                 {
                     Tq = 1 + settings.Phase1DataPhase + settings.Phase2DataPhase,
                     Phase1 = settings.Phase1DataPhase,

@@ -47,7 +47,7 @@ internal class AddCanDatabasesCommand : AsyncCommand<AddCanDatabasesCommand.Sett
                     Identifier = Guid.NewGuid().ToString("D"),
                     Name = settings.Name ?? "CAN Databases"
                 },
-                CanDatabasesSettings = new()
+                DatabasesSettings = new()
             },
             PreviousNode = settings.PreviousNodeId,
             NextNode = settings.NextNodeId
@@ -56,7 +56,7 @@ internal class AddCanDatabasesCommand : AsyncCommand<AddCanDatabasesCommand.Sett
         // no databases.
         foreach (var dbcFile in settings.DbcFiles)
         {
-            request.DataProcessor.CanDatabasesSettings.DbcFiles.Add(dbcFile);
+            request.DataProcessor.DatabasesSettings.DatabaseFiles.Add(dbcFile);
         }
 
         try

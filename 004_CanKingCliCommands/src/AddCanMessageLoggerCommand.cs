@@ -72,9 +72,9 @@ internal sealed class AddCanMessageLoggerCommand : AsyncCommand<AddCanMessageLog
                 {
                     FileName = settings.FileName,
                     FileFormat = GetFileFormat(settings.FileFormat, settings.FileName),
-                    FileConflictAction = FileConflictAction.Append,
-                    StartTriggersOperator = TriggerOperator.One,
-                    StopTriggersOperator = TriggerOperator.One,
+                    FileConflictAction = FileConflictAction.AppendIndex,
+                    StartTriggersOperator = TriggerOperator.Or,
+                    StopTriggersOperator = TriggerOperator.Or,
                     AutoRestartAfterStop = false
                 }
             }
@@ -90,7 +90,7 @@ internal sealed class AddCanMessageLoggerCommand : AsyncCommand<AddCanMessageLog
             });
         }
         // With both a timeout and a message id given, two start triggers are added and combined
-        // with TriggerOperator.One.
+        // with TriggerOperator.Or.
         if (!string.IsNullOrWhiteSpace(settings.StartMessageIdTrigger))
         {
             request.Target.MessageLoggerSettings.StartTriggerSettings.Add(new TriggerSettings()
@@ -156,9 +156,9 @@ internal sealed class AddCanMessageLoggerCommand : AsyncCommand<AddCanMessageLog
         // that ".log" maps to Mdf and ".txt" maps to PlainAsc.
         return f.ToLowerInvariant() switch
         {
-            ".csv" or "csv" or "csvframe" or "csv frame" => LogFileFormat.PlainCsvFrame,
+            ".csv" or "csv" or "csvframe" or "csv frame" => LogFileFormat.Csv,
             ".log" or "mdf" or "log" => LogFileFormat.Mdf,
-            ".mf4" or "mf4" or "mdf v4.x" or "mdf v4" or "mdfv4x" or "mdf v4x" or "mdfv4.x" or "mdfv4" => LogFileFormat.Mdf4,
+            ".mf4" or "mf4" or "mdf v4.x" or "mdf v4" or "mdfv4x" or "mdf v4x" or "mdfv4.x" or "mdfv4" => LogFileFormat.Mdf4x,
             ".txt" or "txt" or "plaintxt" or "plainasc" or "plain txt" or "plain asc" => LogFileFormat.PlainAsc,
             ".asc" or "asc" or "vectorasc" or "vector asc" or "vector ascii" => LogFileFormat.VectorAsc,
             ".blf" or "blf" or "vectorblf" or "vector blf" => LogFileFormat.VectorBlf,

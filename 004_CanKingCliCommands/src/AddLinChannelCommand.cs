@@ -25,10 +25,10 @@ internal sealed class AddLinChannelCommand : AsyncCommand<AddLinChannelCommand.S
 
         [Description("The canlib channel number.")]
         [CommandOption("-n|--number")]
-        public int Number { get; init; }
+        public int Number { get; init; } = -1;
 
         [Description("The LIN protocol version, 1.3, 2.0, 2.1 or 2.2.")]
-        [DefaultValue(2.2f)]
+        [DefaultValue("2.2")]
         [CommandOption("-v|--protocol-version")]
         public string ProtocolVersion { get; init; } = "2.2";
 

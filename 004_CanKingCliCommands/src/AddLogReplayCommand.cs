@@ -103,7 +103,7 @@ internal sealed class AddLogReplayCommand : AsyncCommand<AddLogReplayCommand.Set
             // This runs even when FileName is blank. A blank name has no extension, yields
             // Unknown, and adds a second error line.
             var fileFormat = GetFileFormat(FileName);
-            if (fileFormat == LogFileFormat.Unknown)
+            if (fileFormat == LogFileFormat.Unspecified)
             {
                 valid = false;
                 AnsiConsole.MarkupLine("[red bold]Error:[/] The file format of the given file is not supported or could not be determined.");
@@ -176,7 +176,7 @@ internal sealed class AddLogReplayCommand : AsyncCommand<AddLogReplayCommand.Set
         return Path.GetExtension(fileName).ToLowerInvariant() switch
         {
             "mdf" or "log" or ".log" => LogFileFormat.Mdf,
-            "mf4" or ".mf4" or "mdf v4" or "mdfv4x" or "mdf v4.x" or "mdf v4x" or "mdfv4.x" or "mdfv4" => LogFileFormat.MdfV4,
+            "mf4" or ".mf4" or "mdf v4" or "mdfv4x" or "mdf v4.x" or "mdf v4x" or "mdfv4.x" or "mdfv4" => LogFileFormat.Mdf4x,
             "txt" or ".txt" or "plaintxt" or "plainasc" or "plain txt" or "plain asc" => LogFileFormat.PlainAsc,
             "asc" or ".asc" or "vectorasc" or "vector asc" or "vector ascii" => LogFileFormat.VectorAsc,
             "blf" or ".blf" or "blf fd" or "blffd" or "vectorblf" or "vector blf" or "vectorblffd" or "vector blf fd" => LogFileFormat.VectorBlf,
@@ -184,7 +184,7 @@ internal sealed class AddLogReplayCommand : AsyncCommand<AddLogReplayCommand.Set
             ".kme25" or "kme 2.5" or "kme25" => LogFileFormat.Kme25,
             ".kme40" or "kme 4.0" or "kme40" => LogFileFormat.Kme40,
             ".kme50" or "kme 5.0" or "kme50" => LogFileFormat.Kme50,
-            _ => LogFileFormat.Unknown,
+            _ => LogFileFormat.Unspecified,
         };
     }
 

@@ -1,4 +1,3 @@
-using CanKingCli.DataClasses;
 using Google.Protobuf.WellKnownTypes;
 using Kvaser.CanKing.Protos.Measurement;
 using Spectre.Console;
@@ -170,12 +169,12 @@ internal sealed class AddMessageLoggerCommand : AsyncCommand<AddMessageLoggerCom
                 {
                     FileName = settings.FileName,
                     FileFormat = GetFileFormat(settings.FileFormat, settings.FileName),
-                    FileConflictAction = FileConflictAction.FixedFile,
+                    FileConflictAction = FileConflictAction.Overwrite,
                     AutoRestartAfterStop = settings.AutoRestartAfterStop ?? false,
                     WriteFileHeader = !(settings.SkipFileHeader ?? false),
                     WriteDataInHex = !(settings.WriteDataInDec ?? false),
                     WriteIdInHex = !(settings.WriteIdInDec ?? false),
-                    DecimalSeparator = settings.DecimalSeparator is not null && settings.DecimalSeparator != 1 ? DecimalChar.Comma : DecimalChar.Dot,
+                    DecimalSeparator = settings.DecimalSeparator is not null && settings.DecimalSeparator != 1 ? DecimalChar.DecComma : DecimalChar.DecDot,
                     ColSeparator = settings.ColSeparator is not null && settings.ColSeparator != 1 ? Separator.Semicolon : Separator.Comma,
                     DataBytesConverterLimit = settings.DataBytesConverterLimit ?? 64,
                     NumberOfTimeDecimals = settings.NumberOfTimeDecimals ?? 9,
@@ -194,7 +193,7 @@ internal sealed class AddMessageLoggerCommand : AsyncCommand<AddMessageLoggerCom
         if (settings.TimeLimit is not null)
             request.Target.MessageLoggerSettings.TimeLimit = settings.TimeLimit.Value;
         // Only 2 selects measurement time. Every other value, null included, means first trigger.
-        request.Target.MessageLoggerSettings.TimeReference = settings.TimeReference == 2 ? TimeReference.Measurement : TimeReference.FirstTrigger;
+        request.Target.MessageLoggerSettings.TimeReference = settings.TimeReference == 2 ? TimeReference.StartOfMeasurement : TimeReference.FirstTrigger;
 
         if ((!string.IsNullOrEmpty(settings.StdCanIds)) || (!string.IsNullOrEmpty(settings.ExtCanIds)))
         {
@@ -221,7 +220,7 @@ internal sealed class AddMessageLoggerCommand : AsyncCommand<AddMessageLoggerCom
         // Start triggers
         if (settings.StartTimeoutTrigger > 0)
         {
-            request.Target.MessageLoggerSettings.StartTriggerSettings.Add(new()
+            request.Target.MessageLoggerSettings.StartTriggerSettings.Add(new TriggerSettings()
             {
                 TimeoutTrigger = settings.StartTimeoutTrigger
             });
@@ -240,7 +239,7 @@ internal sealed class AddMessageLoggerCommand : AsyncCommand<AddMessageLoggerCom
             else
                 int.TryParse(settings.StartSignalValueTrigger, NumberStyles.Integer, CultureInfo.InvariantCulture, out triggerValue);
 
-            request.Target.MessageLoggerSettings.StartTriggerSettings.Add(new()
+            request.Target.MessageLoggerSettings.StartTriggerSettings.Add(new TriggerSettings()
             {
                 SignalValueTrigger = new()
                 {
@@ -262,7 +261,7 @@ internal sealed class AddMessageLoggerCommand : AsyncCommand<AddMessageLoggerCom
             // "0x1FF" of type extended. The "0x" prefix keeps its own x because only the last
             // character is tested.
             var id = settings.StartMessageIdTrigger.ToUpper().EndsWith("X") ? settings.StartMessageIdTrigger[..^1] : settings.StartMessageIdTrigger;
-            request.Target.MessageLoggerSettings.StartTriggerSettings.Add(new()
+            request.Target.MessageLoggerSettings.StartTriggerSettings.Add(new TriggerSettings()
             {
                 FrameReceivedTrigger = new()
                 {
@@ -275,7 +274,7 @@ internal sealed class AddMessageLoggerCommand : AsyncCommand<AddMessageLoggerCom
         // Stop triggers
         if (settings.StopTimeoutTrigger > 0)
         {
-            request.Target.MessageLoggerSettings.StopTriggerSettings.Add(new()
+            request.Target.MessageLoggerSettings.StopTriggerSettings.Add(new TriggerSettings()
             {
                 TimeoutTrigger = settings.StopTimeoutTrigger
             });
@@ -293,7 +292,7 @@ internal sealed class AddMessageLoggerCommand : AsyncCommand<AddMessageLoggerCom
             else
                 int.TryParse(settings.StopSignalValueTrigger, NumberStyles.Integer, CultureInfo.InvariantCulture, out triggerValue);
 
-            request.Target.MessageLoggerSettings.StopTriggerSettings.Add(new()
+            request.Target.MessageLoggerSettings.StopTriggerSettings.Add(new TriggerSettings()
             {
                 SignalValueTrigger = new()
                 {
@@ -311,7 +310,7 @@ internal sealed class AddMessageLoggerCommand : AsyncCommand<AddMessageLoggerCom
         {
             var type = settings.StopMessageIdTrigger.ToUpper().EndsWith("X") ? "extended" : "standard";
             var id = settings.StopMessageIdTrigger.ToUpper().EndsWith("X") ? settings.StopMessageIdTrigger[..^1] : settings.StopMessageIdTrigger;
-            request.Target.MessageLoggerSettings.StopTriggerSettings.Add(new()
+            request.Target.MessageLoggerSettings.StopTriggerSettings.Add(new TriggerSettings()
             {
                 FrameReceivedTrigger = new()
                 {
@@ -357,17 +356,18 @@ internal sealed class AddMessageLoggerCommand : AsyncCommand<AddMessageLoggerCom
 
         return fileFormatString.ToLowerInvariant() switch
         {
-            ".csv" or "csv" or "csvframe" or "csv frame" => LogFileFormat.CsvFrame,
+            ".csv" or "csv" or "csvframe" or "csv frame" => LogFileFormat.Csv,
             ".mdf" or ".log" or "mdf" or "log" => LogFileFormat.Mdf,
-            ".mf4" or "mf4" or "mdf v4.x" or "mdf v4" or "mdfv4x" or "mdf v4x" or "mdfv4.x" or "mdfv4" => LogFileFormat.MdfV4,
-            ".txt" or "txt" or "plaintxt" or "plainasc" or "plain txt" or "plain asc" => LogFileFormat.PlainTxt,
-            ".asc" or "asc" or "vectorasc" or "vector asc" or "vector ascii" => LogFileFormat.VectorAscii,
-            ".blf" or "blf" or "vectorblf" or "blf fd" or "blffd" or "vector blf" or "vectorblffd" or "vector blf fd" => LogFileFormat.VectorBlf,
+            ".mf4" or "mf4" or "mdf v4.x" or "mdf v4" or "mdfv4x" or "mdf v4x" or "mdfv4.x" or "mdfv4" => LogFileFormat.Mdf4x,
+            ".txt" or "txt" or "plaintxt" or "plainasc" or "plain txt" or "plain asc" => LogFileFormat.PlainAsc,
+            ".asc" or "asc" or "vectorasc" or "vector asc" or "vector ascii" => LogFileFormat.VectorAsc,
+            ".blf" or "blf" or "vectorblf" or "vector blf" => LogFileFormat.VectorBlf,
+            "blf fd" or "blffd" or "vectorblffd" or "vector blf fd" => LogFileFormat.VectorBlfFd,
             ".kme" or "kme" or "kme 2.4" or "kme24" => LogFileFormat.Kme24,
             ".kme25" or "kme 2.5" or "kme25" => LogFileFormat.Kme25,
             ".kme40" or "kme 4.0" or "kme40" => LogFileFormat.Kme40,
             ".kme50" or "kme 5.0" or "kme50" => LogFileFormat.Kme50,
-            _ => LogFileFormat.PlainTxt
+            _ => LogFileFormat.PlainAsc
         };
     }
 }

@@ -140,12 +140,12 @@ internal sealed class AddSignalLoggerCommand : AsyncCommand<AddSignalLoggerComma
                     SignalFilter = new SignalFilterSettings(),
                     FileName = settings.FileName,
                     FileFormat = GetFileFormat(settings.FileFormat, settings.FileName),
-                    FileConflictAction = FileConflictAction.Reset,
+                    FileConflictAction = FileConflictAction.Overwrite,
                     AutoRestartAfterStop = settings.AutoRestartAfterStop ?? false,
                     WriteFileHeader = !(settings.SkipFileHeader ?? false),
                     WriteDataInHex = !(settings.WriteDataInDec ?? false),
                     WriteIdInHex = !(settings.WriteIdInDec ?? false),
-                    DecimalSeparator = (settings.DecimalSeparator is not null) && (settings.DecimalSeparator != 1) ? DecimalChar.Comma : DecimalChar.Dot,
+                    DecimalSeparator = (settings.DecimalSeparator is not null) && (settings.DecimalSeparator != 1) ? DecimalChar.DecComma : DecimalChar.DecDot,
                     ColSeparator = (settings.ColSeparator is not null) && (settings.ColSeparator != 1) ? Separator.Semicolon : Separator.Comma,
                     DataBytesConverterLimit = settings.DataBytesConverterLimit ?? 64,
                     NumberOfDataDecimals = settings.NumberOfDataDecimals ?? 4,
@@ -157,8 +157,8 @@ internal sealed class AddSignalLoggerCommand : AsyncCommand<AddSignalLoggerComma
                     WriteCounter = settings.WriteCounter ?? false,
                     WriteUnitsOnOwnRow = settings.WriteUnitsOnOwnRow ?? false,
                     WriteOnlySignals = !(settings.WriteDataFrames ?? false),
-                    StartTriggersOperator = TriggerOperator.AnyOf,
-                    StopTriggersOperator = TriggerOperator.AnyOf,
+                    StartTriggersOperator = TriggerOperator.Or,
+                    StopTriggersOperator = TriggerOperator.Or,
                 }
             }
         };
@@ -171,7 +171,7 @@ internal sealed class AddSignalLoggerCommand : AsyncCommand<AddSignalLoggerComma
             request.Target.SignalLoggerSettings.TimeLimit = settings.TimeLimit.Value;
         // Only 2 selects the absolute time reference, meaning start of measurement. Every other
         // value means relative, meaning first trigger.
-        request.Target.SignalLoggerSettings.TimeReference = (settings.TimeReference is not null) && (settings.TimeReference == 2) ? TimeReference.Absolute : TimeReference.Relative;
+        request.Target.SignalLoggerSettings.TimeReference = (settings.TimeReference is not null) && (settings.TimeReference == 2) ? TimeReference.StartOfMeasurement : TimeReference.FirstTrigger;
 
         // SelectedSignals comes from the positional argument. Each array element is added as is
         // and is not split on commas.
@@ -305,15 +305,15 @@ internal sealed class AddSignalLoggerCommand : AsyncCommand<AddSignalLoggerComma
     {
         // An empty format falls back to the path's extension, which keeps its leading dot, so both
         // ".csv" and "csv" are matched. Anything unknown, including a path with no extension,
-        // becomes Csvsignal.
+        // becomes CsvSignal.
         return (string.IsNullOrWhiteSpace(fileFormat) ? Path.GetExtension(fileName) : fileFormat).ToLowerInvariant() switch
         {
-            ".csv" or "csv" or "csvsignal" or "csv signal" => LogFileFormat.Csvsignal,
+            ".csv" or "csv" or "csvsignal" or "csv signal" => LogFileFormat.CsvSignal,
             ".mdf" or "mdf" => LogFileFormat.Mdf,
-            ".mf4" or "mf4" or "mdf v4" or "mdfv4x" or "mdf v4.x" or "mdf v4x" or "mdfv4.x" or "mdfv4" => LogFileFormat.Mf4,
+            ".mf4" or "mf4" or "mdf v4" or "mdfv4x" or "mdf v4.x" or "mdf v4x" or "mdfv4.x" or "mdfv4" => LogFileFormat.Mdf4xSignal,
             ".mat" or "mat" or "matlab" => LogFileFormat.Matlab,
-            ".dat" or "dat" => LogFileFormat.Dat,
-            _ => LogFileFormat.Csvsignal,
+            ".dat" or "dat" => LogFileFormat.Famos,
+            _ => LogFileFormat.CsvSignal,
         };
     }
 }

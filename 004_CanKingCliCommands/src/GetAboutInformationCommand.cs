@@ -20,7 +20,7 @@ internal class GetAboutInformationCommand : AsyncCommand<GetAboutInformationComm
         {
             var client = new AppService.AppServiceClient( settings.Channel );
 
-            var result = await client.GetAboutAsync( settings.Preferences );
+            var result = await client.GetAboutAsync( new Google.Protobuf.WellKnownTypes.Empty() );
 
             if( result is null )
             {
@@ -37,8 +37,7 @@ internal class GetAboutInformationCommand : AsyncCommand<GetAboutInformationComm
             Console.WriteLine();
             AnsiConsole.Write( $"Service version       -> {result.ServiceVersion}" );
             Console.WriteLine();
-            // This line prints ServiceVersion again, the same field as the line above.
-            AnsiConsole.Write( $"API version (service) -> {result.ServiceVersion}" );
+            AnsiConsole.Write( $"API version (service) -> {result.ApiVersion}" );
             Console.WriteLine();
             AnsiConsole.Write( $"Canlib version        -> {result.CanlibVersion}" );
             Console.WriteLine();

@@ -38,8 +38,7 @@ internal sealed class GetDevicesCommand : AsyncCommand<GetDevicesCommand.Setting
                 return -1;
             }
 
-            // Verbose defaults to true, so the JSON dump is what runs unless that default is
-            // changed; the tree view is the alternative.
+            // -v dumps the devices as JSON; without it they are shown as a tree.
             if( settings.Verbose )
             {
                 AnsiConsole.Write( new JsonText( JsonSerializer.Serialize( result.Devices, new JsonSerializerOptions
@@ -89,13 +88,13 @@ internal sealed class GetDevicesCommand : AsyncCommand<GetDevicesCommand.Setting
         /// </summary>
         [CommandOption( "--no-virtuals" )]
         [Description( "Flag that controls if virtual channels should be included or not." )]
-        public bool SkipVirtualChannels { get; init; } = true;
+        public bool SkipVirtualChannels { get; init; }
 
         /// <summary>
         /// Gets or initializes a value indicating whether or not the output should be verbose.
         /// </summary>
         [CommandOption( "-v|--verbose" )]
         [Description( "Flag that controls if the output should be verbose or not." )]
-        public bool Verbose { get; init; } = true;
+        public bool Verbose { get; init; }
     }
 }

@@ -22,7 +22,7 @@ internal class GetLicenseInformationCommand : AsyncCommand<GetLicenseInformation
         {
             var client = new AppService.AppServiceClient( settings.Channel );
 
-            var result = await client.GetLicensesAsync( settings.Preferences );
+            var result = await client.GetLicensesAsync( new Google.Protobuf.WellKnownTypes.Empty() );
 
             if( result is null )
             {

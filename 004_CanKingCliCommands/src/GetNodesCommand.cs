@@ -13,15 +13,15 @@ internal sealed class GetNodesCommand : AsyncCommand<GetNodesCommand.Settings>
     {
         [Description("Get source nodes.")]
         [CommandOption("-s|--sources")]
-        public bool Sources { get; init; } = true;
+        public bool Sources { get; init; }
 
         [Description("Get dataprocessor nodes.")]
         [CommandOption("-d|--dataprocessors")]
-        public bool Dataprocessors { get; init; } = true;
+        public bool Dataprocessors { get; init; }
 
         [Description("Get target nodes.")]
         [CommandOption("-t|--target")]
-        public bool Targets { get; init; } = true;
+        public bool Targets { get; init; }
     }
 
     public override async Task<int> ExecuteAsync([NotNull] CommandContext context, [NotNull] Settings settings)
@@ -71,17 +71,17 @@ internal sealed class GetNodesCommand : AsyncCommand<GetNodesCommand.Settings>
                             break;
 
                         case SourceNodeProperties.SettingsOneofCase.ChannelSettings:
-                            if (src.ChannelSettings.ConfigurationCase == ChannelSettings.ConfigurationOneofCase.CanChannelSettings)
+                            if (src.ChannelSettings.ConfigurationCase == ChannelSettings.ConfigurationOneofCase.CanConfiguration)
                             {
                                 srcNode.AddNode($"Type: CAN Channel");
                             }
-                            else if (src.ChannelSettings.ConfigurationCase == ChannelSettings.ConfigurationOneofCase.LinChannelSettings)
+                            else if (src.ChannelSettings.ConfigurationCase == ChannelSettings.ConfigurationOneofCase.LinConfiguration)
                             {
                                 srcNode.AddNode($"Type: LIN Channel");
                             }
                             break;
 
-                        case SourceNodeProperties.SettingsOneofCase.CanLogSettings:
+                        case SourceNodeProperties.SettingsOneofCase.LogReplaySettings:
                             srcNode.AddNode($"Type: Log Replay");
                             break;
 
@@ -129,7 +129,7 @@ internal sealed class GetNodesCommand : AsyncCommand<GetNodesCommand.Settings>
                         case DataProcessorNodeProperties.SettingsOneofCase.InterpreterSettings:
                             // Only the J1939 interpreter is named; other interpreter settings add
                             // no Type line.
-                            if (dataprocessor.InterpreterSettings.SettingsCase == Kvaser.CanKing.Protos.Measurement.InterpreterSettings.SettingsOneofCase.J1939InterpreterSettings)
+                            if (dataprocessor.InterpreterSettings.SettingsCase == Kvaser.CanKing.Protos.Measurement.InterpreterSettings.SettingsOneofCase.J1939Settings)
                             {
                                 dpNode.AddNode($"Type: J1939 Interpreter");
                             }

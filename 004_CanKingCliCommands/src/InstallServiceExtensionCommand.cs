@@ -41,7 +41,7 @@ internal class InstallServiceExtensionCommand : AsyncCommand<InstallServiceExten
 
     public override async Task<int> ExecuteAsync([NotNull] CommandContext context, [NotNull] Settings settings)
     {
-        var req = new InstallServiceExtensionRequest
+        var req = new InstallExtensionRequest
         {
             Preferences = settings.Preferences,
             FilePath = Path.GetFullPath(settings.FilePath),
@@ -51,7 +51,7 @@ internal class InstallServiceExtensionCommand : AsyncCommand<InstallServiceExten
         try
         {
             var appClient = new AppService.AppServiceClient(settings.Channel);
-            var res = await appClient.InstallServiceExtensionAsync(req);
+            var res = await appClient.InstallExtensionAsync(req);
             if (res is null)
             {
                 AnsiConsole.MarkupLine("[red bold]Error:[/] The CanKingService didn't respond!");

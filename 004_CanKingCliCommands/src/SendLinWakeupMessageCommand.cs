@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 
-using CanKingCli.Options;
 
 using Kvaser.CanKing.Protos.Measurement;
 

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Text.Json;
 
-using CanKingCli.Options;
 
 using Kvaser.CanKing.Protos.Measurement;
 

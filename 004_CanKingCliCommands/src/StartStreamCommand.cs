@@ -391,11 +391,11 @@ internal sealed class StartStreamCommand : AsyncCommand<StartStreamCommand.Setti
                             {
                                 // Numeric properties arrive as doubles and are truncated to int
                                 // for hex output. For example, a PGN of 61444.0 prints as 00F004.
-                                Console.WriteLine($"{frame.Time,10:F3} ID: {frame.Id:X8} PGN: {(int)pgn.DoubleValue:X6} SRC: {(int)source.DoubleValue:X2} DST: {destination.StringValue} PRIO: {(int)priority.DoubleValue:X2} DLC: {frame.Data.Count,2} DATA: {buffer}");
+                                Console.WriteLine($"{frame.TimeUs / 1e6,10:F3} ID: {frame.Id:X8} PGN: {(int)pgn.DoubleValue:X6} SRC: {(int)source.DoubleValue:X2} DST: {destination.StringValue} PRIO: {(int)priority.DoubleValue:X2} DLC: {frame.Data.Count,2} DATA: {buffer}");
                             }
                             else if (destination != null && destination.HasDoubleValue && pgn != null && source != null && priority != null)
                             {
-                                Console.WriteLine($"{frame.Time,10:F3} ID: {frame.Id:X8} PGN: {(int)pgn.DoubleValue:X6} SRC: {(int)source.DoubleValue:X2} DST: {(int)destination.DoubleValue:X2} PRIO: {(int)priority.DoubleValue:X2} DLC: {frame.Data.Count,2} DATA: {buffer}");
+                                Console.WriteLine($"{frame.TimeUs / 1e6,10:F3} ID: {frame.Id:X8} PGN: {(int)pgn.DoubleValue:X6} SRC: {(int)source.DoubleValue:X2} DST: {(int)destination.DoubleValue:X2} PRIO: {(int)priority.DoubleValue:X2} DLC: {frame.Data.Count,2} DATA: {buffer}");
                             }
                             else
                             {
@@ -415,7 +415,7 @@ internal sealed class StartStreamCommand : AsyncCommand<StartStreamCommand.Setti
                             // is replaced by an error line.
                             if (bitrate != null && checksum != null && framelength != null && idpar != null && synchbreaklength != null && bytetimes != null && synchedgetimes != null)
                             {
-                                Console.WriteLine($"{frame.Time,10:F3} ID: {frame.Id:X8} DLC: {frame.Data.Count,2} DATA: {buffer} BR: {bitrate.DoubleValue} CS: {checksum.DoubleValue} FL: {framelength.DoubleValue} IDPAR: {idpar.DoubleValue} SBL: {synchbreaklength.DoubleValue} DBT: {bytetimes.StringValue} SET: {synchedgetimes.StringValue}");
+                                Console.WriteLine($"{frame.TimeUs / 1e6,10:F3} ID: {frame.Id:X8} DLC: {frame.Data.Count,2} DATA: {buffer} BR: {bitrate.DoubleValue} CS: {checksum.DoubleValue} FL: {framelength.DoubleValue} IDPAR: {idpar.DoubleValue} SBL: {synchbreaklength.DoubleValue} DBT: {bytetimes.StringValue} SET: {synchedgetimes.StringValue}");
                             }
                             else
                             {
@@ -430,11 +430,11 @@ internal sealed class StartStreamCommand : AsyncCommand<StartStreamCommand.Setti
                             {
                                 if (frame.FlagsCase == Frame.FlagsOneofCase.CanFrameFlags && frame.CanFrameFlags.Equals(canFrameFlags))
                                 {
-                                    Console.WriteLine($"{frame.Time,10:F3} ID: {frame.Id:X8} DLC: {frame.Data.Count,2} DATA: {buffer}");
+                                    Console.WriteLine($"{frame.TimeUs / 1e6,10:F3} ID: {frame.Id:X8} DLC: {frame.Data.Count,2} DATA: {buffer}");
                                 }
                                 else if (frame.FlagsCase == Frame.FlagsOneofCase.LinFrameFlags && frame.LinFrameFlags.Equals(linFrameFlags))
                                 {
-                                    Console.WriteLine($"{frame.Time,10:F3} ID: {frame.Id:X8} DLC: {frame.Data.Count,2} DATA: {buffer}");
+                                    Console.WriteLine($"{frame.TimeUs / 1e6,10:F3} ID: {frame.Id:X8} DLC: {frame.Data.Count,2} DATA: {buffer}");
                                 }
                             }
                         }
@@ -489,7 +489,7 @@ internal sealed class StartStreamCommand : AsyncCommand<StartStreamCommand.Setti
                             {
                                 // With no filter at all, every received frame is printed in the
                                 // short format.
-                                Console.WriteLine($"{frame.Time,10:F3} ID: {frame.Id:X8} DLC: {frame.Data.Count,2} DATA: {buffer}");
+                                Console.WriteLine($"{frame.TimeUs / 1e6,10:F3} ID: {frame.Id:X8} DLC: {frame.Data.Count,2} DATA: {buffer}");
                             }
                         }
                     }
@@ -511,7 +511,7 @@ internal sealed class StartStreamCommand : AsyncCommand<StartStreamCommand.Setti
                 response.Dispose();
                 await readTask.ConfigureAwait(false);
             }
-            catch (AggregateException) { }
+            catch (RpcException e) when (e.StatusCode == StatusCode.Cancelled) { }
 
             return 0;
         }

@@ -19,7 +19,7 @@ internal class UninstallServiceExtensionCommand : AsyncCommand<UninstallServiceE
     public override async Task<int> ExecuteAsync([NotNull] CommandContext context,
         [NotNull] Settings settings)
     {
-        var request = new UninstallServiceExtensionRequest
+        var request = new UninstallExtensionRequest
         {
             Preferences = settings.Preferences,
             Name = settings.Name
@@ -29,7 +29,7 @@ internal class UninstallServiceExtensionCommand : AsyncCommand<UninstallServiceE
         {
             // A null reply is reported as no response; transport or server failures arrive as
             // RpcException instead.
-            if (await new AppService.AppServiceClient(settings.Channel).UninstallServiceExtensionAsync(request) is null)
+            if (await new AppService.AppServiceClient(settings.Channel).UninstallExtensionAsync(request) is null)
             {
                 AnsiConsole.MarkupLine("[red bold]Error:[/] The CanKingService didn't respond!");
                 return -1;

@@ -35,15 +35,16 @@ namespace Kvaser.CanKing.Protos.App {
             "dmF0ZUxpY2Vuc2VSZXF1ZXN0EjEKC3ByZWZlcmVuY2VzGAEgASgLMhwuY29t",
             "bW9ucGFyYW1zLkFwaVByZWZlcmVuY2VzEhMKC2xpY2Vuc2Vfa2V5GAIgASgJ",
             "IhQKEkxpY2Vuc2VJbmZvcm1hdGlvbiIZChdDaGVja0VudGl0bGVtZW50UmVx",
-            "dWVzdCIaChhDaGVja0VudGl0bGVtZW50UmVzcG9uc2UiQwoQQWJvdXRJbmZv",
+            "dWVzdCIaChhDaGVja0VudGl0bGVtZW50UmVzcG9uc2UiWAoQQWJvdXRJbmZv",
             "cm1hdGlvbhIXCg9zZXJ2aWNlX3ZlcnNpb24YASABKAkSFgoOY2FubGliX3Zl",
-            "cnNpb24YAiABKAkiHAoaR2VuZXJhdGVDZXJ0aWZpY2F0ZVJlcXVlc3QiHQob",
-            "R2VuZXJhdGVDZXJ0aWZpY2F0ZVJlc3BvbnNlIiAKHkVuYWJsZVJlbW90ZUNv",
-            "bm5lY3Rpb25zUmVxdWVzdCIZChdSZW1vdGVDb25uZWN0aW9uc0NvbmZpZyp6",
-            "CghMb2dMZXZlbBIZChVMT0dfTEVWRUxfVU5TUEVDSUZJRUQQABITCg9MT0df",
-            "TEVWRUxfRVJST1IQARIVChFMT0dfTEVWRUxfV0FSTklORxACEhIKDkxPR19M",
-            "RVZFTF9JTkZPEAMSEwoPTE9HX0xFVkVMX0RFQlVHEARCHKoCGUt2YXNlci5D",
-            "YW5LaW5nLlByb3Rvcy5BcHBiBnByb3RvMw=="));
+            "cnNpb24YAiABKAkSEwoLYXBpX3ZlcnNpb24YAyABKAkiHAoaR2VuZXJhdGVD",
+            "ZXJ0aWZpY2F0ZVJlcXVlc3QiHQobR2VuZXJhdGVDZXJ0aWZpY2F0ZVJlc3Bv",
+            "bnNlIiAKHkVuYWJsZVJlbW90ZUNvbm5lY3Rpb25zUmVxdWVzdCIZChdSZW1v",
+            "dGVDb25uZWN0aW9uc0NvbmZpZyp6CghMb2dMZXZlbBIZChVMT0dfTEVWRUxf",
+            "VU5TUEVDSUZJRUQQABITCg9MT0dfTEVWRUxfRVJST1IQARIVChFMT0dfTEVW",
+            "RUxfV0FSTklORxACEhIKDkxPR19MRVZFTF9JTkZPEAMSEwoPTE9HX0xFVkVM",
+            "X0RFQlVHEARCHKoCGUt2YXNlci5DYW5LaW5nLlByb3Rvcy5BcHBiBnByb3Rv",
+            "Mw=="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { global::Kvaser.CanKing.Protos.Common.CommonParamsReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(new[] {typeof(global::Kvaser.CanKing.Protos.App.LogLevel), }, null, new pbr::GeneratedClrTypeInfo[] {
@@ -61,7 +62,7 @@ namespace Kvaser.CanKing.Protos.App {
             new pbr::GeneratedClrTypeInfo(typeof(global::Kvaser.CanKing.Protos.App.LicenseInformation), global::Kvaser.CanKing.Protos.App.LicenseInformation.Parser, null, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Kvaser.CanKing.Protos.App.CheckEntitlementRequest), global::Kvaser.CanKing.Protos.App.CheckEntitlementRequest.Parser, null, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Kvaser.CanKing.Protos.App.CheckEntitlementResponse), global::Kvaser.CanKing.Protos.App.CheckEntitlementResponse.Parser, null, null, null, null, null),
-            new pbr::GeneratedClrTypeInfo(typeof(global::Kvaser.CanKing.Protos.App.AboutInformation), global::Kvaser.CanKing.Protos.App.AboutInformation.Parser, new[]{ "ServiceVersion", "CanlibVersion" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Kvaser.CanKing.Protos.App.AboutInformation), global::Kvaser.CanKing.Protos.App.AboutInformation.Parser, new[]{ "ServiceVersion", "CanlibVersion", "ApiVersion" }, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Kvaser.CanKing.Protos.App.GenerateCertificateRequest), global::Kvaser.CanKing.Protos.App.GenerateCertificateRequest.Parser, null, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Kvaser.CanKing.Protos.App.GenerateCertificateResponse), global::Kvaser.CanKing.Protos.App.GenerateCertificateResponse.Parser, null, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Kvaser.CanKing.Protos.App.EnableRemoteConnectionsRequest), global::Kvaser.CanKing.Protos.App.EnableRemoteConnectionsRequest.Parser, null, null, null, null, null),
@@ -1762,6 +1763,7 @@ namespace Kvaser.CanKing.Protos.App {
     public AboutInformation(AboutInformation other) : this() {
       serviceVersion_ = other.serviceVersion_;
       canlibVersion_ = other.canlibVersion_;
+      apiVersion_ = other.apiVersion_;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
@@ -1787,6 +1789,15 @@ namespace Kvaser.CanKing.Protos.App {
       }
     }
 
+    public const int ApiVersionFieldNumber = 3;
+    private string apiVersion_ = "";
+    public string ApiVersion {
+      get { return apiVersion_; }
+      set {
+        apiVersion_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+      }
+    }
+
     public override bool Equals(object other) {
       return Equals(other as AboutInformation);
     }
@@ -1800,6 +1811,7 @@ namespace Kvaser.CanKing.Protos.App {
       }
       if (ServiceVersion != other.ServiceVersion) return false;
       if (CanlibVersion != other.CanlibVersion) return false;
+      if (ApiVersion != other.ApiVersion) return false;
       return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -1807,6 +1819,7 @@ namespace Kvaser.CanKing.Protos.App {
       int hash = 1;
       if (ServiceVersion.Length != 0) hash ^= ServiceVersion.GetHashCode();
       if (CanlibVersion.Length != 0) hash ^= CanlibVersion.GetHashCode();
+      if (ApiVersion.Length != 0) hash ^= ApiVersion.GetHashCode();
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -1830,6 +1843,10 @@ namespace Kvaser.CanKing.Protos.App {
         output.WriteRawTag(18);
         output.WriteString(CanlibVersion);
       }
+      if (ApiVersion.Length != 0) {
+        output.WriteRawTag(26);
+        output.WriteString(ApiVersion);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(ref output);
       }
@@ -1842,6 +1859,9 @@ namespace Kvaser.CanKing.Protos.App {
       }
       if (CanlibVersion.Length != 0) {
         size += 1 + pb::CodedOutputStream.ComputeStringSize(CanlibVersion);
+      }
+      if (ApiVersion.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(ApiVersion);
       }
       if (_unknownFields != null) {
         size += _unknownFields.CalculateSize();
@@ -1858,6 +1878,9 @@ namespace Kvaser.CanKing.Protos.App {
       }
       if (other.CanlibVersion.Length != 0) {
         CanlibVersion = other.CanlibVersion;
+      }
+      if (other.ApiVersion.Length != 0) {
+        ApiVersion = other.ApiVersion;
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
@@ -1883,6 +1906,10 @@ namespace Kvaser.CanKing.Protos.App {
           }
           case 18: {
             CanlibVersion = input.ReadString();
+            break;
+          }
+          case 26: {
+            ApiVersion = input.ReadString();
             break;
           }
         }

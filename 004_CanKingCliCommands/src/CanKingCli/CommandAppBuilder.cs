@@ -162,9 +162,7 @@ namespace CanKingCli
                     add.AddCommand<SendLinWakeupMessageCommand>("lin-wakeup").WithExample(new string[] { "send", "lin-wakeup", "\"LIN 1\"", "-c", "10", "-i", "100" });
                     add.AddCommand<SendLinRequestMessageCommand>("lin-request").WithExample(new string[] { "send", "lin-request", "\"LIN 1\"", "-i", "1" });
                     add.AddCommand<SendLinUpdateMessageCommand>("lin-update").WithExample(new string[] { "send", "lin-update", "\"LIN 1\"", "-i", "1", "-d", "0102030405060708" });
-                    // The example uses the lin-request command with the same arguments instead of
-                    // lin-clear.
-                    add.AddCommand<SendLinClearMessageCommand>("lin-clear").WithExample(new string[] { "send", "lin-request", "\"LIN 1\"", "-i", "1" });
+                    add.AddCommand<SendLinClearMessageCommand>("lin-clear").WithExample(new string[] { "send", "lin-clear", "\"LIN 1\"", "-i", "1" });
                 });
 
                 config.AddBranch("install", (add) =>

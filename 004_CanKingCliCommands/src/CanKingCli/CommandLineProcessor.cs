@@ -182,7 +182,8 @@ internal static class CommandLineProcessor
 
             var input = Console.ReadLine();
 
-            // A null from ReadLine at end of input counts as blank and skips ahead.
+            // A null from ReadLine is the end of input and ends the loop.
+            if (input is null) break;
             if (string.IsNullOrWhiteSpace(input)) continue;
             if (input.Equals("exit", StringComparison.OrdinalIgnoreCase) || input.Equals("quit", StringComparison.OrdinalIgnoreCase)) break;
 
@@ -372,6 +373,7 @@ internal static class CommandLineProcessor
         _history.Add(command);
 
         // Appends only the new line, so the file grows with every command and is never trimmed.
+        Directory.CreateDirectory(Path.GetDirectoryName(_historyFilePath)!);
         File.AppendAllLines(_historyFilePath, [command]);
     }
 

@@ -11,6 +11,16 @@ namespace LicensingClient
     {
         private readonly byte[] _key;
 
+        /// <summary>
+        /// The AES-256 key is derived from this machine, so a licence file written here reads back
+        /// here only.
+        /// </summary>
+        public LicenseEncryption()
+        {
+            var deviceId = new DeviceIdBuilder().AddMachineName().AddOsVersion().ToString();
+            _key = SHA256.HashData(System.Text.Encoding.UTF8.GetBytes("license-file:" + deviceId));
+        }
+
         #region Decryption
 
         /// <summary>

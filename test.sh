@@ -7,7 +7,7 @@ cd "$(dirname "$0")"
 mkdir -p stubs/native/lib
 for src in stubs/native/*.c; do
   [ -e "$src" ] || continue
-  gcc -shared -fPIC -O2 -Wall -o "stubs/native/lib/lib$(basename "$src" .c).so" "$src"
+  gcc -shared -fPIC -O2 -Wall -o "stubs/native/lib/lib$(basename "$src" .c).so" "$src" -lcrypto
 done
 cert=stubs/LicenseServer/cert
 if [ ! -f "$cert/bundle.pem" ]; then

@@ -511,7 +511,9 @@ internal sealed class StartStreamCommand : AsyncCommand<StartStreamCommand.Setti
                 response.Dispose();
                 await readTask.ConfigureAwait(false);
             }
-            catch (RpcException e) when (e.StatusCode == StatusCode.Cancelled) { }
+            // Ending the call cancels the reader: its loop stops with a Cancelled RpcException, or
+            // finds the call disposed when it reads again.
+            catch (Exception e) when (e is ObjectDisposedException or RpcException { StatusCode: StatusCode.Cancelled }) { }
 
             return 0;
         }

@@ -378,24 +378,47 @@ public class CliTests : IClassFixture<StandInFixture>
         Assert.Contains(State.Setup.Sources[0].BaseNode.Identifier, await output);
     }
 
+    /// <summary>
+    /// Runs `start stream` on a terminal that `script` provides (it reads single keys), sends a CAN frame once it
+    /// has subscribed, reads its output up to the expected text, then quits with q.
+    /// </summary>
+    private async Task<string> Stream(string arguments, string expected)
+    {
+        using var ck = StartCk("script", $"-qefc \"dotnet ck.dll start stream {arguments} -u {f.Url}\" /dev/null");
+        using var limit = new Timer(_ => ck.Kill(true), null, 30000, Timeout.Infinite);
+        for (var i = 0; i < 300 && State.Subscribers.Count == 0; i++)
+            await Task.Delay(100);
+        Assert.Equal(0, (await Ck("send", "can", "CAN 1", "--id", "0xAB", "-d", "1020F00000000000")).Code);
+        var output = "";
+        for (int c; !output.Contains(expected) && (c = ck.StandardOutput.Read()) >= 0;)
+            output += (char)c;
+        await ck.StandardInput.WriteAsync("q");
+        await ck.StandardInput.FlushAsync();
+        Assert.True(ck.WaitForExit(30000), "the stream did not end on q");
+        output += ck.StandardOutput.ReadToEnd();
+        Assert.True(ck.ExitCode == 0, output);
+        return output;
+    }
+
     [Fact]
     public async Task StartStreamPrintsSentFramesUntilQ()
     {
         await AddCan();
         await Ck("start", "meas");
-        // The stream reads single keys, so it runs on a terminal that `script` provides.
-        using var ck = StartCk("script", $"-qefc \"dotnet ck.dll start stream -u {f.Url}\" /dev/null");
-        using var limit = new Timer(_ => ck.Kill(true), null, 30000, Timeout.Infinite);
-        for (var i = 0; i < 300 && State.Subscribers.Count == 0; i++)
-            await Task.Delay(100);
-        Assert.Equal(0, (await Ck("send", "can", "CAN 1", "--id", "0xAB", "-d", "0001020304")).Code);
-        var output = "";
-        for (int c; !output.Contains("DATA: 00 01 02 03 04") && (c = ck.StandardOutput.Read()) >= 0;)
-            output += (char)c;
-        Assert.Contains("ID: 000000AB DLC:  5", output);
-        await ck.StandardInput.WriteAsync("q");
-        await ck.StandardInput.FlushAsync();
-        Assert.True(ck.WaitForExit(30000), "the stream did not end on q");
-        Assert.Equal(0, ck.ExitCode);
+        var output = await Stream("", "DATA: 10 20 F0 00 00 00 00 00");
+        Assert.Contains("ID: 000000AB DLC:  8", output);
+    }
+
+    [Fact]
+    public async Task StartStreamPrintsSignalsDecodedWithTheDatabase()
+    {
+        await AddCan();
+        var dbc = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "engine.dbc");
+        Directory.CreateDirectory(Path.GetDirectoryName(dbc)!);
+        File.WriteAllText(dbc, "BO_ 171 Engine: 8 ECU\n SG_ Speed : 0|16@1+ (0.5,0) [0|1000] \"rpm\" Vector__XXX\n SG_ Gear : 23|4@0- (1,0) [-8|7] \"\" Vector__XXX\n");
+        await Add("add", "db", dbc, "-n", "DB", "-p", "CAN 1");
+        await Ck("start", "meas");
+        var output = await Stream("--signal engine.Engine.Speed --signal engine.Engine.Gear", "engine.Engine.Gear=-1");
+        Assert.Contains("engine.Engine.Speed=4104", output);
     }
 }

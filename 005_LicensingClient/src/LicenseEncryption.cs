@@ -17,8 +17,7 @@ namespace LicensingClient
         /// </summary>
         public LicenseEncryption()
         {
-            var deviceId = new DeviceIdBuilder().AddMachineName().AddOsVersion().ToString();
-            _key = SHA256.HashData(System.Text.Encoding.UTF8.GetBytes("license-file:" + deviceId));
+            _key = SHA256.HashData(System.Text.Encoding.UTF8.GetBytes("license-file:" + LicenseHttpClient.GetInstanceId()));
         }
 
         #region Decryption

@@ -15,11 +15,27 @@ public static partial class Dbc
     [GeneratedRegex(@"^SG_\s+(\w+)\s*(?:\w+\s*)?:\s*(\d+)\|(\d+)@([01])([+-])\s*\(([^,]+),([^)]+)\)(?:\s*\[([^|]+)\|([^\]]+)\])?(?:\s*""([^""]*)"")?")]
     private static partial Regex Signal();
 
+    private static readonly Dictionary<string, (DateTime Written, List<FrameDefinition> Frames)> Parsed = [];
+
     public static FrameDefinitions Read(IEnumerable<string> files)
     {
         var result = new FrameDefinitions();
         foreach (var file in files.Where(File.Exists))
+            result.Items.Add(ReadFile(file));
+        return result;
+    }
+
+    /// <summary>
+    /// A file is parsed again only when it has been written since, since every delivered frame is decoded.
+    /// </summary>
+    private static List<FrameDefinition> ReadFile(string file)
+    {
+        var written = File.GetLastWriteTimeUtc(file);
+        lock (Parsed)
         {
+            if (Parsed.TryGetValue(file, out var cached) && cached.Written == written)
+                return cached.Frames;
+            var frames = new List<FrameDefinition>();
             var db = Path.GetFileNameWithoutExtension(file);
             FrameDefinition? current = null;
             foreach (var raw in File.ReadLines(file))
@@ -38,7 +54,7 @@ public static partial class Dbc
                         Dlc = int.Parse(m.Groups[3].Value, CultureInfo.InvariantCulture),
                         CanFrameFlags = new CanFrameFlags { Flags = { extended ? CanFrameFlag.IsExtended : CanFrameFlag.IsStandard } },
                     };
-                    result.Items.Add(current);
+                    frames.Add(current);
                     continue;
                 }
                 var s = Signal().Match(line);
@@ -61,8 +77,9 @@ public static partial class Dbc
                     });
                 }
             }
+            Parsed[file] = (written, frames);
+            return frames;
         }
-        return result;
     }
 
     /// <summary>

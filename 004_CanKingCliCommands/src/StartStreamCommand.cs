@@ -289,7 +289,7 @@ internal sealed class StartStreamCommand : AsyncCommand<StartStreamCommand.Setti
                     request.FrameIds.Add(fixedPosFrameIdentifier);
                 }
 
-                // The subscription request is written only when an id is given.
+                // The subscription request for the id is written here.
                 await response.RequestStream.WriteAsync(request);
             }
 
@@ -361,6 +361,8 @@ internal sealed class StartStreamCommand : AsyncCommand<StartStreamCommand.Setti
                             AnsiConsole.MarkupLine($"[red bold]Error:[/] The given signal '{signal}' was not found in the measurement setup.");
                         }
                     }
+
+                    await response.RequestStream.WriteAsync(request);
                 }
             }
 

@@ -382,12 +382,14 @@ public class CliTests : IClassFixture<StandInFixture>
     /// Runs `start stream` on a terminal that `script` provides (it reads single keys), sends a CAN frame once it
     /// has subscribed, reads its output up to the expected text, then quits with q.
     /// </summary>
-    private async Task<string> Stream(string arguments, string expected)
+    private async Task<string> Stream(string arguments, string expected, int[]? subscribedIds = null)
     {
         using var ck = StartCk("script", $"-qefc \"dotnet ck.dll start stream {arguments} -u {f.Url}\" /dev/null");
         using var limit = new Timer(_ => ck.Kill(true), null, 30000, Timeout.Infinite);
-        for (var i = 0; i < 300 && State.Subscribers.Count == 0; i++)
+        bool Subscribed() => State.Subscribers.Any(s => { lock (s.Ids) return s.Ids.SetEquals(subscribedIds ?? []); });
+        for (var i = 0; i < 300 && !Subscribed(); i++)
             await Task.Delay(100);
+        Assert.True(Subscribed(), "the stream did not subscribe to the expected ids");
         Assert.Equal(0, (await Ck("send", "can", "CAN 1", "--id", "0xAB", "-d", "1020F00000000000")).Code);
         var output = "";
         for (int c; !output.Contains(expected) && (c = ck.StandardOutput.Read()) >= 0;)
@@ -418,7 +420,7 @@ public class CliTests : IClassFixture<StandInFixture>
         File.WriteAllText(dbc, "BO_ 171 Engine: 8 ECU\n SG_ Speed : 0|16@1+ (0.5,0) [0|1000] \"rpm\" Vector__XXX\n SG_ Gear : 23|4@0- (1,0) [-8|7] \"\" Vector__XXX\n");
         await Add("add", "db", dbc, "-n", "DB", "-p", "CAN 1");
         await Ck("start", "meas");
-        var output = await Stream("--signal engine.Engine.Speed --signal engine.Engine.Gear", "engine.Engine.Gear=-1");
+        var output = await Stream("--signal engine.Engine.Speed --signal engine.Engine.Gear", "engine.Engine.Gear=-1", [171]);
         Assert.Contains("engine.Engine.Speed=4104", output);
     }
 }

@@ -5,7 +5,7 @@ namespace LicensingClient
     public sealed partial class LicenseHttpClient
     {
         /// <summary>
-        /// Names this machine to the licence server; the same machine always gives the same id.
+        /// Names this machine to the licence server: an id built from the machine name and the OS version.
         /// </summary>
         internal static string GetInstanceId()
         {

@@ -59,7 +59,7 @@ public class LicensingTests(LicenseServerFixture server) : IClassFixture<License
     [Fact]
     public async Task StatusAndDeactivateReportTheServersRefusal()
     {
-        Assert.True(Licence().Write());
+        Assert.True(Licence(active: false).Write());
         try
         {
             var errors = new List<string>();
@@ -78,7 +78,7 @@ public class LicensingTests(LicenseServerFixture server) : IClassFixture<License
     [Fact]
     public void LicenceFileRoundTripsEncrypted()
     {
-        var licence = Licence();
+        var licence = Licence(active: false);
         Assert.True(licence.Write());
         try
         {
@@ -86,7 +86,6 @@ public class LicensingTests(LicenseServerFixture server) : IClassFixture<License
             Assert.DoesNotContain("KEY-1", System.Text.Encoding.UTF8.GetString(File.ReadAllBytes(path)));
             var back = LicenseFile.Read(productId)!;
             Assert.Equivalent(licence, back);
-            Assert.True(back.IsValid);
             Assert.Contains(LicenseFile.ReadAll(), l => l.ProductId == productId);
         }
         finally

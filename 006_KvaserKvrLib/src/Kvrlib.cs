@@ -247,8 +247,8 @@ namespace Kvaser.KvrLib
         }
 
         /// <summary>
-        /// Validation messages land in a 2024-byte buffer. The text is returned only when the
-        /// status is OK, otherwise err_buffer is empty.
+        /// Validation messages land in a 2024-byte buffer. The text is returned whatever the
+        /// status, so a document that fails validation comes back with its messages.
         /// </summary>
         public static Status ConfigVerifyXml(string xml_buffer, out string err_buffer)
         {
@@ -259,7 +259,7 @@ namespace Kvaser.KvrLib
 
             var status = (Status) KvrLibDLL.kvrConfigVerifyXml(GetUTF8Bytes(xml_buffer), errBuffer, errorBufferSize);
 
-            err_buffer = status == Status.OK ?  GetUTF8String(errBuffer) : "";
+            err_buffer = GetUTF8String(errBuffer);
 
             return status;
         }

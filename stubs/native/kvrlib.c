@@ -353,8 +353,7 @@ static int check_xml(const char *p, char *err, size_t err_size) {
 int kvrConfigVerifyXml(const char *xml_buf, char *err_buf, uint32_t err_buf_size) {
   if (!xml_buf || !err_buf || !err_buf_size) return PARAMETER;
   err_buf[0] = 0;
-  check_xml(xml_buf, err_buf, err_buf_size);
-  return OK;
+  return check_xml(xml_buf, err_buf, err_buf_size) ? OK : XML_VALIDATION;
 }
 
 int kvrConfigSet(int handle, const char *xml_buf) {

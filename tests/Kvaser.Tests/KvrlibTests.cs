@@ -146,7 +146,7 @@ public class KvrlibTests
     {
         Assert.Equal(Status.OK, ConfigVerifyXml("<?xml version=\"1.0\"?>\n<a x='1'><b/><!-- c --></a>", out var error));
         Assert.Equal("", error);
-        Assert.Equal(Status.OK, ConfigVerifyXml("<a>\n<b></a>", out error));
+        Assert.Equal(Status.XML_VALIDATION, ConfigVerifyXml("<a>\n<b></a>", out error));
         Assert.Equal("line 2: unexpected end tag </a>", error);
     }
 

@@ -57,8 +57,12 @@ namespace Kvaser.KvIsoTpLib
                     indication,
                     confirmation
                     );
-                // The indexer replaces any helper already stored for this channel.
+                // The indexer replaces any helper already stored for this channel, which is
+                // disposed first; the handler is subscribed once.
+                if (_channelHelpers.TryGetValue(this, out var previous))
+                    previous.Dispose();
                 _channelHelpers[this] = helper;
+                this.Disposed -= Channel_Disposed;
                 this.Disposed += Channel_Disposed;
 			    return true;
             }

@@ -54,7 +54,8 @@ namespace Kvaser.KvIsoTpLib
                 _confirmationUnmanagedCallback))
             {
                 // The channel's RegisterCallbacks overload that builds this helper catches this
-                // exception and returns false.
+                // exception and returns false. The handles are freed first, as no one else can.
+                Dispose();
                 throw new InvalidOperationException("Failed to register callbacks with the IsoTpChannel.");
             }
         }

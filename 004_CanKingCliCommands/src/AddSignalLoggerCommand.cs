@@ -241,15 +241,20 @@ internal sealed class AddSignalLoggerCommand : AsyncCommand<AddSignalLoggerComma
 
         if (!string.IsNullOrWhiteSpace(settings.StopSignalValueTrigger))
         {
-            // Same parsing rules as for the start value, where a bad value silently becomes 0.
+            // Same parsing rules as for the start value, where a bad value is an error.
             var signalValue = (settings.StopSignalValueTrigger?.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ?? false) ? int.TryParse(settings.StopSignalValueTrigger[2..^0], NumberStyles.HexNumber, CultureInfo.InvariantCulture, out var value) : int.TryParse(settings.StopSignalValueTrigger, NumberStyles.Integer, CultureInfo.InvariantCulture, out value);
+            if (!signalValue)
+            {
+                AnsiConsole.MarkupLine("[red bold]Error:[/] Invalid command settings! Unable to parse out the stop signal value.");
+                return -1;
+            }
             request.Target.SignalLoggerSettings.StopTriggerSettings.Add(
                 new TriggerSettings()
                 {
                     SignalValueTrigger = new SignalValueTrigger()
                     {
-                        FrameId = settings.StopMessageIdTrigger,
-                        SignalQualifiedName = settings.StopSignalQualifiedName,
+                        FrameId = settings.StopMessageIdTrigger ?? string.Empty,
+                        SignalQualifiedName = settings.StopSignalQualifiedName ?? string.Empty,
                         SignalValue = value,
                         SignalMaxValue = 0,
                         SignalMinValue = 0,

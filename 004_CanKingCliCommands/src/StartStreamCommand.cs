@@ -62,9 +62,9 @@ internal sealed class StartStreamCommand : AsyncCommand<StartStreamCommand.Setti
                 // The prefix is stripped first, then the extended suffix. For example, "0x1ABx"
                 // gives hexPrefix = true, extendedSuffix = true and trimmedId = "1AB", which
                 // parses as hex to 0x1AB = 427.
-                var hexPrefix = Id.StartsWith("0x");
+                var hexPrefix = Id.StartsWith("0x", StringComparison.OrdinalIgnoreCase);
                 var extendedSuffix = Id.EndsWith("x", StringComparison.OrdinalIgnoreCase);
-                var trimmedId = !Id.StartsWith("0x") ? Id : Id[2..];
+                var trimmedId = !hexPrefix ? Id : Id[2..];
                 trimmedId = !trimmedId.EndsWith("x", StringComparison.OrdinalIgnoreCase) ? trimmedId : trimmedId[..^1];
                 if (hexPrefix && int.TryParse(trimmedId, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out var id))
                 {

@@ -91,6 +91,10 @@ internal static class CommandLineProcessor
                         // Removes the closing quote only if the loop stopped on one.
                         arguments.Add(!argument.EndsWith('\'') ? argument : argument[..^1]);
                     }
+                    else
+                    {
+                        arguments.Add(!argument.EndsWith('\'') ? argument : argument[..^1]);
+                    }
                 }
                 else if (parts[i].StartsWith('"'))
                 {
@@ -110,6 +114,10 @@ internal static class CommandLineProcessor
                             argument += parts[i];
                         } while (i + 1 < parts.Length && !argument.EndsWith('"'));
 
+                        arguments.Add(!argument.EndsWith('"') ? argument : argument[..^1]);
+                    }
+                    else
+                    {
                         arguments.Add(!argument.EndsWith('"') ? argument : argument[..^1]);
                     }
                 }
@@ -260,6 +268,10 @@ internal static class CommandLineProcessor
 
                             arguments.Add(!argument.EndsWith('\'') ? argument : argument[..^1]);
                         }
+                        else
+                        {
+                            arguments.Add(!argument.EndsWith('\'') ? argument : argument[..^1]);
+                        }
                     }
                     else if (parts[i].StartsWith('"'))
                     {
@@ -279,6 +291,10 @@ internal static class CommandLineProcessor
                                 argument += parts[i];
                             } while (i + 1 < parts.Length && !argument.EndsWith('"'));
 
+                            arguments.Add(!argument.EndsWith('"') ? argument : argument[..^1]);
+                        }
+                        else
+                        {
                             arguments.Add(!argument.EndsWith('"') ? argument : argument[..^1]);
                         }
                     }

@@ -68,7 +68,7 @@ internal class ActivateLicenseCommand : AsyncCommand<ActivateLicenseCommand.Sett
         }
         catch (RpcException ex)
         {
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

@@ -98,6 +98,12 @@ namespace CanKingCli.Commands
                     AnsiConsole.MarkupLine("[red bold]Error:[/] Only one of the parameters -n|--numbers and -a|--all-connected can be used.");
                 }
 
+                if (!this.AllConnected && this.Number == -1)
+                {
+                    valid = false;
+                    AnsiConsole.MarkupLine("[red bold]Error:[/] One of the parameters -n|--number and -a|--all-connected must be used.");
+                }
+
                 // An integer outside the enum can still bind to AccessMode, so the value is
                 // checked against the three known members.
                 if (this.AccessMode != AccessMode.ExclusiveAccess && this.AccessMode != AccessMode.InitAccess && this.AccessMode != AccessMode.NoInitAccess)
@@ -305,7 +311,7 @@ namespace CanKingCli.Commands
                 }
                 catch (RpcException e)
                 {
-                    AnsiConsole.MarkupLine($"[red bold]Error:[/] {e.Status}");
+                    AnsiConsole.MarkupLine($"[red bold]Error:[/] {e.Status.ToString().EscapeMarkup()}");
                     return -1;
                 }
             }
@@ -354,7 +360,7 @@ namespace CanKingCli.Commands
                 }
                 catch (RpcException e)
                 {
-                    AnsiConsole.MarkupLine($"[red bold]Error:[/] {e.Status}");
+                    AnsiConsole.MarkupLine($"[red bold]Error:[/] {e.Status.ToString().EscapeMarkup()}");
                     return -1;
                 }
             }

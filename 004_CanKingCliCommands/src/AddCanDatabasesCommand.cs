@@ -79,7 +79,7 @@ internal class AddCanDatabasesCommand : AsyncCommand<AddCanDatabasesCommand.Sett
         {
             // gRPC failures become exit code -1 with the status shown; other exceptions are not
             // caught here.
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {exr.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {exr.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

@@ -137,7 +137,7 @@ internal sealed class AddCanMessageLoggerCommand : AsyncCommand<AddCanMessageLog
         }
         catch (RpcException exr)
         {
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {exr.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {exr.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

@@ -85,7 +85,7 @@ namespace CanKingCli.Commands
             }
             catch (RpcException e)
             {
-                AnsiConsole.MarkupLine($"[red bold]Error:[/] {e.Status}");
+                AnsiConsole.MarkupLine($"[red bold]Error:[/] {e.Status.ToString().EscapeMarkup()}");
                 return -1;
             }
         }

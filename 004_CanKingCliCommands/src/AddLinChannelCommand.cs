@@ -71,6 +71,12 @@ internal sealed class AddLinChannelCommand : AsyncCommand<AddLinChannelCommand.S
                 AnsiConsole.MarkupLine("[red bold]Error:[/] Only one of the parameters -n|--numbers and -a|--all-connected can be used.");
             }
 
+            if (!AllConnected && Number == -1)
+            {
+                valid = false;
+                AnsiConsole.MarkupLine("[red bold]Error:[/] One of the parameters -n|--number and -a|--all-connected must be used.");
+            }
+
             if (!_validProtocolVersions.Contains(ProtocolVersion))
             {
                 valid = false;
@@ -147,7 +153,7 @@ internal sealed class AddLinChannelCommand : AsyncCommand<AddLinChannelCommand.S
             }
             catch (Grpc.Core.RpcException ex)
             {
-                AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+                AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
                 return -1;
             }
         }
@@ -197,7 +203,7 @@ internal sealed class AddLinChannelCommand : AsyncCommand<AddLinChannelCommand.S
             }
             catch (Grpc.Core.RpcException ex)
             {
-                AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+                AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
                 return -1;
             }
         }

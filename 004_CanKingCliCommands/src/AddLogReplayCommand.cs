@@ -190,9 +190,18 @@ internal sealed class AddLogReplayCommand : AsyncCommand<AddLogReplayCommand.Set
 
     public override async Task<int> ExecuteAsync([NotNull] CommandContext context, [NotNull] Settings settings)
     {
-        // This relies on Validate having rejected a blank mapping. Malformed JSON throws here,
-        // outside the RPC try block.
-        var idSettings = JsonSerializer.Deserialize<MapField<string, string>>(settings.OutputChannels);
+        // This relies on Validate having rejected a blank mapping. Malformed JSON is reported as
+        // an error.
+        MapField<string, string> idSettings;
+        try
+        {
+            idSettings = JsonSerializer.Deserialize<MapField<string, string>>(settings.OutputChannels);
+        }
+        catch (JsonException e)
+        {
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {e.Message.EscapeMarkup()}");
+            return -1;
+        }
 
         // The ?? fallbacks repeat the option defaults, so a null from the parser still sends the
         // documented values. An unset time factor is sent as 0.
@@ -247,7 +256,7 @@ internal sealed class AddLogReplayCommand : AsyncCommand<AddLogReplayCommand.Set
         catch (Grpc.Core.RpcException ex)
         {
             // Only RpcException is caught here. Other exceptions propagate to the caller.
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

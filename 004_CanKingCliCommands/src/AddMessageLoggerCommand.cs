@@ -228,23 +228,28 @@ internal sealed class AddMessageLoggerCommand : AsyncCommand<AddMessageLoggerCom
         if (!string.IsNullOrWhiteSpace(settings.StartSignalValueTrigger))
         {
             int triggerValue;
+            bool parsed;
             if (settings.StartSignalValueTrigger?.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ?? false)
             {
                 var triggerValueString = settings.StartSignalValueTrigger;
-                // A failed parse is ignored and leaves triggerValue at 0, so a malformed value
-                // such as "0xZZ" quietly becomes a trigger on 0. The range after "0x" is not
-                // checked either, so "0x" on its own parses an empty string and also gives 0.
-                int.TryParse(triggerValueString.Substring(2, triggerValueString.Length - 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out triggerValue);
+                // A failed parse is an error, so a malformed value such as "0xZZ", or "0x" on its
+                // own, is reported instead of becoming a trigger on 0.
+                parsed = int.TryParse(triggerValueString.Substring(2, triggerValueString.Length - 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out triggerValue);
             }
             else
-                int.TryParse(settings.StartSignalValueTrigger, NumberStyles.Integer, CultureInfo.InvariantCulture, out triggerValue);
+                parsed = int.TryParse(settings.StartSignalValueTrigger, NumberStyles.Integer, CultureInfo.InvariantCulture, out triggerValue);
+            if (!parsed)
+            {
+                AnsiConsole.MarkupLine("[red bold]Error:[/] Invalid command settings! Unable to parse out the start signal value.");
+                return -1;
+            }
 
             request.Target.MessageLoggerSettings.StartTriggerSettings.Add(new TriggerSettings()
             {
                 SignalValueTrigger = new()
                 {
-                    FrameId = settings.StartMessageIdTrigger,
-                    SignalQualifiedName = settings.StartSignalQualifiedName,
+                    FrameId = settings.StartMessageIdTrigger ?? string.Empty,
+                    SignalQualifiedName = settings.StartSignalQualifiedName ?? string.Empty,
                     SignalValue = triggerValue,
                     SignalMaxValue = 0,
                     SignalMinValue = 0,
@@ -282,22 +287,28 @@ internal sealed class AddMessageLoggerCommand : AsyncCommand<AddMessageLoggerCom
         if (!string.IsNullOrWhiteSpace(settings.StopSignalValueTrigger))
         {
             int triggerValue;
-            // This branch mirrors the start signal trigger, so a parse failure here also becomes a
-            // trigger value of 0.
+            bool parsed;
+            // This branch mirrors the start signal trigger, so a parse failure here is also an
+            // error.
             if (settings.StopSignalValueTrigger?.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ?? false)
             {
                 var triggerValueString = settings.StopSignalValueTrigger;
-                int.TryParse(triggerValueString.Substring(2, triggerValueString.Length - 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out triggerValue);
+                parsed = int.TryParse(triggerValueString.Substring(2, triggerValueString.Length - 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out triggerValue);
             }
             else
-                int.TryParse(settings.StopSignalValueTrigger, NumberStyles.Integer, CultureInfo.InvariantCulture, out triggerValue);
+                parsed = int.TryParse(settings.StopSignalValueTrigger, NumberStyles.Integer, CultureInfo.InvariantCulture, out triggerValue);
+            if (!parsed)
+            {
+                AnsiConsole.MarkupLine("[red bold]Error:[/] Invalid command settings! Unable to parse out the stop signal value.");
+                return -1;
+            }
 
             request.Target.MessageLoggerSettings.StopTriggerSettings.Add(new TriggerSettings()
             {
                 SignalValueTrigger = new()
                 {
-                    FrameId = settings.StopMessageIdTrigger,
-                    SignalQualifiedName = settings.StopSignalQualifiedName,
+                    FrameId = settings.StopMessageIdTrigger ?? string.Empty,
+                    SignalQualifiedName = settings.StopSignalQualifiedName ?? string.Empty,
                     SignalValue = triggerValue,
                     SignalMaxValue = 0,
                     SignalMinValue = 0,
@@ -340,7 +351,7 @@ internal sealed class AddMessageLoggerCommand : AsyncCommand<AddMessageLoggerCom
         }
         catch (Grpc.Core.RpcException ex)
         {
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

@@ -108,7 +108,7 @@ internal class AddServiceExtensionCommand : AsyncCommand<AddServiceExtensionComm
             }
             catch (Grpc.Core.RpcException ex)
             {
-                AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+                AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
                 return -1;
             }
         }
@@ -154,7 +154,7 @@ internal class AddServiceExtensionCommand : AsyncCommand<AddServiceExtensionComm
             }
             catch (Grpc.Core.RpcException ex)
             {
-                AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+                AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
                 return -1;
             }
         }

@@ -173,9 +173,9 @@ internal sealed class AddSignalLoggerCommand : AsyncCommand<AddSignalLoggerComma
         // value means relative, meaning first trigger.
         request.Target.SignalLoggerSettings.TimeReference = (settings.TimeReference is not null) && (settings.TimeReference == 2) ? TimeReference.StartOfMeasurement : TimeReference.FirstTrigger;
 
-        // SelectedSignals comes from the positional argument. Each array element is added as is
-        // and is not split on commas.
-        foreach (var signal in settings.SelectedSignals)
+        // SelectedSignals comes from the positional argument. Each array element is split on
+        // commas, so "a.b.c,a.b.d" adds two signals.
+        foreach (var signal in settings.SelectedSignals.SelectMany(s => s.Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)))
         {
             request.Target.SignalLoggerSettings.SignalFilter.SelectedSignals.Add(signal);
         }
@@ -192,17 +192,21 @@ internal sealed class AddSignalLoggerCommand : AsyncCommand<AddSignalLoggerComma
 
         if (!string.IsNullOrWhiteSpace(settings.StartSignalValueTrigger))
         {
-            // The parse result in signalValue is ignored: on a bad string value stays 0 and the
-            // trigger is still added with 0. Example: "0x1F" parses the text after the prefix as
-            // hex, giving 31; "31" parses as decimal, giving 31 as well.
+            // A value that does not parse is an error. Example: "0x1F" parses the text after the
+            // prefix as hex, giving 31; "31" parses as decimal, giving 31 as well.
             var signalValue = (settings.StartSignalValueTrigger?.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ?? false) ? int.TryParse(settings.StartSignalValueTrigger[2..^0], NumberStyles.HexNumber, CultureInfo.InvariantCulture, out var value) : int.TryParse(settings.StartSignalValueTrigger, NumberStyles.Integer, CultureInfo.InvariantCulture, out value);
+            if (!signalValue)
+            {
+                AnsiConsole.MarkupLine("[red bold]Error:[/] Invalid command settings! Unable to parse out the start signal value.");
+                return -1;
+            }
             request.Target.SignalLoggerSettings.StartTriggerSettings.Add(
                 new TriggerSettings()
                 {
                     SignalValueTrigger = new SignalValueTrigger()
                     {
-                        FrameId = settings.StartMessageIdTrigger,
-                        SignalQualifiedName = settings.StartSignalQualifiedName,
+                        FrameId = settings.StartMessageIdTrigger ?? string.Empty,
+                        SignalQualifiedName = settings.StartSignalQualifiedName ?? string.Empty,
                         SignalValue = value,
                         SignalMaxValue = 0,
                         SignalMinValue = 0,
@@ -299,7 +303,7 @@ internal sealed class AddSignalLoggerCommand : AsyncCommand<AddSignalLoggerComma
         {
             // Only gRPC failures are caught and turned into exit code -1. Any other exception
             // propagates to the caller.
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
             return -1;
         }
 

@@ -3,6 +3,7 @@ using Google.Protobuf.Collections;
 using Grpc.Core;
 using Kvaser.CanKing.Protos.Frame;
 using Kvaser.CanKing.Protos.Measurement;
+using Spectre.Console;
 using Spectre.Console.Cli;
 
 namespace CanKingCli.Commands;
@@ -48,15 +49,15 @@ internal sealed class AddTrafficGeneratorCommand : AsyncCommand<AddTrafficGenera
         }
 
         var messageData = new List<byte>();
-        // Hex pairs such as "0A1B" give bytes 0x0A, 0x1B. Odd-length or null data is not rejected
-        // here; it just leaves the data empty.
-        if(settings.Data != null && settings.Data.Length % 2 == 0)
+        // Hex pairs such as "0A1B" give bytes 0x0A, 0x1B. Null data leaves the data empty, and
+        // odd-length data fails the command.
+        if(settings.Data != null)
         {
             for(var i = 0; i < settings.Data.Length; i += 2)
             {
                 // Each pair is parsed on its own, so a bad character anywhere fails the whole
                 // command.
-                if(!byte.TryParse(settings.Data.AsSpan(i, 2), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out byte byteValue))
+                if(settings.Data.Length % 2 != 0 || !byte.TryParse(settings.Data.AsSpan(i, 2), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out byte byteValue))
                 {
                     Spectre.Console.AnsiConsole.MarkupLine("[red bold]Error:[/] Invalid command settings! Unable to parse out the Data.");
                     return -1;
@@ -107,8 +108,8 @@ internal sealed class AddTrafficGeneratorCommand : AsyncCommand<AddTrafficGenera
                 identifierMin = identifierMin[..^1];
                 identifierMax = identifierMax[..^1];
             }
-            // Each end picks hex or decimal on its own, so "0x10-31" is valid. Min is never
-            // checked against max.
+            // Each end picks hex or decimal on its own, so "0x10-31" is valid. Min is checked
+            // against max below.
             if(identifierMin.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
             {
                 if(!int.TryParse(identifierMin[2..], System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out randomIdMin))
@@ -179,6 +180,11 @@ internal sealed class AddTrafficGeneratorCommand : AsyncCommand<AddTrafficGenera
                 Spectre.Console.AnsiConsole.MarkupLine("[red bold]Error:[/] Invalid command settings! Unable to parse out the min/max random identifier.");
                 return -1;
             }
+        }
+        if(randomIdMin > randomIdMax)
+        {
+            Spectre.Console.AnsiConsole.MarkupLine("[red bold]Error:[/] Invalid command settings! The min identifier must not be greater than the max identifier.");
+            return -1;
         }
 
         // The defaults are sent even without --random-bs. A range of "0-0" passes validation.
@@ -266,7 +272,7 @@ internal sealed class AddTrafficGeneratorCommand : AsyncCommand<AddTrafficGenera
         }
         catch(RpcException ex)
         {
-            Spectre.Console.AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+            Spectre.Console.AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using Grpc.Core;
 using Kvaser.CanKing.Protos.Common;
 using Kvaser.CanKing.Protos.Measurement;
+using Spectre.Console;
 using Spectre.Console.Cli;
 
 namespace CanKingCli.Commands;
@@ -34,7 +35,7 @@ internal sealed class ConnectNodesCommand : AsyncCommand<ConnectNodesCommand.Set
         catch(RpcException ex)
         {
             // The gRPC status is printed as is, with both code and detail.
-            Spectre.Console.AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+            Spectre.Console.AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using Grpc.Core;
 using Kvaser.CanKing.Protos.Common;
 using Kvaser.CanKing.Protos.Measurement;
+using Spectre.Console;
 using Spectre.Console.Cli;
 
 namespace CanKingCli.Commands;
@@ -33,7 +34,7 @@ internal sealed class DeleteDataProcessorCommand : AsyncCommand<DeleteDataProces
         }
         catch(RpcException ex)
         {
-            Spectre.Console.AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+            Spectre.Console.AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using Grpc.Core;
 using Kvaser.CanKing.Protos.Measurement;
+using Spectre.Console;
 using Spectre.Console.Cli;
 
 namespace CanKingCli.Commands;
@@ -31,7 +32,7 @@ internal sealed class DeleteTargetCommand : AsyncCommand<DeleteTargetCommand.Set
         }
         catch(RpcException ex)
         {
-            Spectre.Console.AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+            Spectre.Console.AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using Google.Protobuf.WellKnownTypes;
 using Grpc.Core;
 using Kvaser.CanKing.Protos.Measurement;
+using Spectre.Console;
 using Spectre.Console.Cli;
 
 namespace CanKingCli.Commands;
@@ -32,7 +33,7 @@ internal sealed class DisableNodeCommand : AsyncCommand<DisableNodeCommand.Setti
         }
         catch(RpcException ex)
         {
-            Spectre.Console.AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+            Spectre.Console.AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

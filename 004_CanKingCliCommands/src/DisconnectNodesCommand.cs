@@ -41,7 +41,7 @@ internal sealed class DisconnectNodesCommand : AsyncCommand<DisconnectNodesComma
         catch( Grpc.Core.RpcException ex )
         {
             // Only gRPC failures are caught here; other exceptions propagate to the command host.
-            AnsiConsole.MarkupLine( $"[red bold]Error:[/] {ex.Status}" );
+            AnsiConsole.MarkupLine( $"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}" );
             return -1;
         }
     }

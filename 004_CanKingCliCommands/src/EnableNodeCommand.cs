@@ -38,7 +38,7 @@ internal sealed class EnableNodeCommand : AsyncCommand<EnableNodeCommand.Setting
         {
             // Only RpcException is handled, so a connection failure surfaces as its gRPC status
             // and returns -1.
-            AnsiConsole.MarkupLine( $"[red bold]Error:[/] {ex.Status}" );
+            AnsiConsole.MarkupLine( $"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}" );
             return -1;
         }
     }

@@ -60,7 +60,7 @@ internal class GetAboutInformationCommand : AsyncCommand<GetAboutInformationComm
         }
         catch( Grpc.Core.RpcException ex )
         {
-            AnsiConsole.MarkupLine( $"[red bold]Error:[/] {ex.Status}" );
+            AnsiConsole.MarkupLine( $"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}" );
             return -1;
         }
     }

@@ -106,7 +106,7 @@ internal sealed class GetCanChannelBusSpeedsCommand : AsyncCommand<GetCanChannel
         }
         catch( Grpc.Core.RpcException ex )
         {
-            AnsiConsole.MarkupLine( $"[red bold]Error:[/] {ex.Status}" );
+            AnsiConsole.MarkupLine( $"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}" );
             return -1;
         }
     }

@@ -73,7 +73,7 @@ internal sealed class GetDevicesCommand : AsyncCommand<GetDevicesCommand.Setting
         }
         catch( Grpc.Core.RpcException ex )
         {
-            AnsiConsole.MarkupLine( $"[red bold]Error:[/] {ex.Status}" );
+            AnsiConsole.MarkupLine( $"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}" );
             return -1;
         }
     }

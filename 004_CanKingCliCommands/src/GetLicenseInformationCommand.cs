@@ -45,7 +45,7 @@ internal class GetLicenseInformationCommand : AsyncCommand<GetLicenseInformation
         }
         catch( Grpc.Core.RpcException ex )
         {
-            AnsiConsole.MarkupLine( $"[red bold]Error:[/] {ex.Status}" );
+            AnsiConsole.MarkupLine( $"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}" );
             return -1;
         }
     }

@@ -55,7 +55,7 @@ internal sealed class GetLogFileFormatsCommand : AsyncCommand<GetLogFileFormatsC
         }
         catch( Grpc.Core.RpcException ex )
         {
-            AnsiConsole.MarkupLine( $"[red bold]Error:[/] {ex.Status}" );
+            AnsiConsole.MarkupLine( $"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}" );
             return -1;
         }
     }

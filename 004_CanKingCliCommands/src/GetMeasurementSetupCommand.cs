@@ -60,7 +60,7 @@ internal sealed class GetMeasurementSetupCommand : AsyncCommand<GetMeasurementSe
         }
         catch(Grpc.Core.RpcException ex)
         {
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

@@ -45,8 +45,8 @@ internal sealed class GetNodesCommand : AsyncCommand<GetNodesCommand.Settings>
                 foreach (var src in measSetup.Sources)
                 {
                     // A node with no name still gets a tree entry, labelled with an empty string.
-                    var srcNode = sourcesTree.AddNode(src.BaseNode.Name ?? "");
-                    srcNode.AddNode($"Identifier: {src.BaseNode.Identifier}");
+                    var srcNode = sourcesTree.AddNode((src.BaseNode.Name ?? "").EscapeMarkup());
+                    srcNode.AddNode($"Identifier: {src.BaseNode.Identifier.EscapeMarkup()}");
                     // With more than one description line, each line starts with a newline so they
                     // stack under the label; a single line stays on the label's line.
                     if (src.BaseNode.Description.Count > 1)
@@ -56,11 +56,11 @@ internal sealed class GetNodesCommand : AsyncCommand<GetNodesCommand.Settings>
                         {
                             descStr += '\n' + str;
                         }
-                        srcNode.AddNode($"Description: {descStr}");
+                        srcNode.AddNode($"Description: {descStr.EscapeMarkup()}");
                     }
                     else if (src.BaseNode.Description.Count > 0)
                     {
-                        srcNode.AddNode($"Description: {src.BaseNode.Description[0]}");
+                        srcNode.AddNode($"Description: {src.BaseNode.Description[0].EscapeMarkup()}");
                     }
                     // Kinds not matched here, including a channel that is neither CAN nor LIN, get
                     // no Type line.
@@ -97,8 +97,8 @@ internal sealed class GetNodesCommand : AsyncCommand<GetNodesCommand.Settings>
                 var dataprocessorsTree = new Tree("Dataprocessors");
                 foreach(var dataprocessor in measSetup.DataProcessors)
                 {
-                    var dpNode = dataprocessorsTree.AddNode(dataprocessor.BaseNode.Name ?? "");
-                    dpNode.AddNode($"Identifier: {dataprocessor.BaseNode.Identifier}");
+                    var dpNode = dataprocessorsTree.AddNode((dataprocessor.BaseNode.Name ?? "").EscapeMarkup());
+                    dpNode.AddNode($"Identifier: {dataprocessor.BaseNode.Identifier.EscapeMarkup()}");
                     if (dataprocessor.BaseNode.Description.Count > 1)
                     {
                         string descStr = "";
@@ -106,11 +106,11 @@ internal sealed class GetNodesCommand : AsyncCommand<GetNodesCommand.Settings>
                         {
                             descStr += '\n' + str;
                         }
-                        dpNode.AddNode($"Description: {descStr}");
+                        dpNode.AddNode($"Description: {descStr.EscapeMarkup()}");
                     }
                     else if (dataprocessor.BaseNode.Description.Count > 0)
                     {
-                        dpNode.AddNode($"Description: {dataprocessor.BaseNode.Description[0]}");
+                        dpNode.AddNode($"Description: {dataprocessor.BaseNode.Description[0].EscapeMarkup()}");
                     }
                     switch (dataprocessor.SettingsCase)
                     {
@@ -123,7 +123,7 @@ internal sealed class GetNodesCommand : AsyncCommand<GetNodesCommand.Settings>
                             break;
 
                         case DataProcessorNodeProperties.SettingsOneofCase.ExtensionSettings:
-                            dpNode.AddNode($"Type: Extension - {dataprocessor.ExtensionSettings.ExtensionName}");
+                            dpNode.AddNode($"Type: Extension - {dataprocessor.ExtensionSettings.ExtensionName.EscapeMarkup()}");
                             break;
 
                         case DataProcessorNodeProperties.SettingsOneofCase.InterpreterSettings:
@@ -149,8 +149,8 @@ internal sealed class GetNodesCommand : AsyncCommand<GetNodesCommand.Settings>
                 {
                     // Unlike sources and data processors, the target label also holds the
                     // identifier, so the identifier appears twice for each target.
-                    var tNode = targetTree.AddNode($"{t.BaseNode.Name} {t.BaseNode.Identifier} ");
-                    tNode.AddNode($"Identifier: {t.BaseNode.Identifier}");
+                    var tNode = targetTree.AddNode($"{t.BaseNode.Name.EscapeMarkup()} {t.BaseNode.Identifier.EscapeMarkup()} ");
+                    tNode.AddNode($"Identifier: {t.BaseNode.Identifier.EscapeMarkup()}");
                     if (t.BaseNode.Description.Count > 1)
                     {
                         string descStr = "";
@@ -158,11 +158,11 @@ internal sealed class GetNodesCommand : AsyncCommand<GetNodesCommand.Settings>
                         {
                             descStr += '\n' + str;
                         }
-                        tNode.AddNode($"Description: {descStr}");
+                        tNode.AddNode($"Description: {descStr.EscapeMarkup()}");
                     }
                     else if (t.BaseNode.Description.Count > 0)
                     {
-                        tNode.AddNode($"Description: {t.BaseNode.Description[0]}");
+                        tNode.AddNode($"Description: {t.BaseNode.Description[0].EscapeMarkup()}");
                     }
                     switch (t.SettingsCase)
                     {
@@ -184,7 +184,7 @@ internal sealed class GetNodesCommand : AsyncCommand<GetNodesCommand.Settings>
         }
         catch(Grpc.Core.RpcException ex)
         {
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

@@ -61,7 +61,7 @@ internal class InstallServiceExtensionCommand : AsyncCommand<InstallServiceExten
         }
         catch(Grpc.Core.RpcException ex)
         {
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

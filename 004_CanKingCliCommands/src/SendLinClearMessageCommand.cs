@@ -91,7 +91,7 @@ internal class SendLinClearMessageCommand : AsyncCommand<SendLinClearMessageComm
         }
         catch(Grpc.Core.RpcException ex)
         {
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

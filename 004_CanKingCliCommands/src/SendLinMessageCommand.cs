@@ -120,7 +120,7 @@ internal class SendLinMessageCommand : AsyncCommand<SendLinMessageCommand.Settin
         }
         catch(Grpc.Core.RpcException ex)
         {
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

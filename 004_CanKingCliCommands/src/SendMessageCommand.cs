@@ -146,7 +146,7 @@ internal class SendMessageCommand : AsyncCommand<SendMessageCommand.Settings>
         }
         catch (RpcException exr)
         {
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {exr.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {exr.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

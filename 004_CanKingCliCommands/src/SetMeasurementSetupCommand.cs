@@ -61,11 +61,21 @@ namespace CanKingCli.Commands
                 }
             }
 
-            var request = new SetMeasurementSetupRequest
+            // A missing argument or JSON the parser refuses is reported like a bad project file.
+            SetMeasurementSetupRequest request;
+            try
             {
-                Preferences = settings.Preferences,
-                Setup = MeasurementSetup.Parser.ParseJson(json!)
-            };
+                request = new SetMeasurementSetupRequest
+                {
+                    Preferences = settings.Preferences,
+                    Setup = MeasurementSetup.Parser.ParseJson(json!)
+                };
+            }
+            catch (Exception exc)
+            {
+                AnsiConsole.MarkupLine($"[red bold]Error:[/] {exc.Message.EscapeMarkup()}");
+                return -1;
+            }
 
             try
             {
@@ -81,7 +91,7 @@ namespace CanKingCli.Commands
             }
             catch (Grpc.Core.RpcException ex)
             {
-                AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+                AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
                 return -1;
             }
         }

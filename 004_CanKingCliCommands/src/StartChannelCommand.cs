@@ -70,7 +70,7 @@ namespace CanKingCli.Commands
             {
                 // A node that the service cannot find or start is reported through the RPC status
                 // printed here.
-                AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+                AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
                 return -1;
             }
         }

@@ -69,7 +69,7 @@ namespace CanKingCli.Commands
             }
             catch (Grpc.Core.RpcException ex)
             {
-                AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+                AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
                 return -1;
             }
         }

@@ -39,7 +39,7 @@ namespace CanKingCli.Commands
             {
                 // Prints the gRPC status, such as when no setup is loaded or the service is
                 // unreachable, and returns -1.
-                AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+                AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
                 return -1;
             }
         }

@@ -358,12 +358,18 @@ internal sealed class StartStreamCommand : AsyncCommand<StartStreamCommand.Setti
                         // remaining signals are still processed.
                         if (!found)
                         {
-                            AnsiConsole.MarkupLine($"[red bold]Error:[/] The given signal '{signal}' was not found in the measurement setup.");
+                            AnsiConsole.MarkupLine($"[red bold]Error:[/] The given signal '{signal.EscapeMarkup()}' was not found in the measurement setup.");
                         }
                     }
 
                     await response.RequestStream.WriteAsync(request);
                 }
+            }
+            else if (string.IsNullOrEmpty(settings.Id))
+            {
+                // With neither an id nor signals, a request without frame ids subscribes to every
+                // frame.
+                await response.RequestStream.WriteAsync(new SubscribeForDataRequest { Preferences = settings.Preferences });
             }
 
             // Frames are read on a background task so that the main thread can block on key
@@ -521,7 +527,7 @@ internal sealed class StartStreamCommand : AsyncCommand<StartStreamCommand.Setti
         }
         catch (RpcException e)
         {
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {e.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {e.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

@@ -58,7 +58,7 @@ internal class StartTrafficGeneratorCommand : AsyncCommand<StartTrafficGenerator
         }
         catch (RpcException e)
         {
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {e.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {e.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

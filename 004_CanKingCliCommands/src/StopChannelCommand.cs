@@ -58,7 +58,7 @@ internal sealed class StopChannelCommand : AsyncCommand<StopChannelCommand.Setti
         }
         catch (RpcException e)
         {
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {e.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {e.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

@@ -32,7 +32,7 @@ internal sealed class StopMeasurementCommand : AsyncCommand<StopMeasurementComma
         }
         catch (RpcException e)
         {
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {e.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {e.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

@@ -39,7 +39,7 @@ internal class StopTrafficGeneratorCommand : AsyncCommand<StopTrafficGeneratorCo
         catch (RpcException ex)
         {
             // Prints the full gRPC status so the code and detail from the service reach the user.
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

@@ -38,7 +38,7 @@ internal class UninstallServiceExtensionCommand : AsyncCommand<UninstallServiceE
         }
         catch (RpcException ex)
         {
-            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status}");
+            AnsiConsole.MarkupLine($"[red bold]Error:[/] {ex.Status.ToString().EscapeMarkup()}");
             return -1;
         }
     }

@@ -299,21 +299,25 @@ public class MeasurementServiceImpl(ServiceState state) : MeasurementService.Mea
     }
 
     /// <summary>
-    /// Streams at once; a request with frame ids narrows the stream to those ids.
+    /// Streams from the first request on: one with frame ids narrows the stream to those ids, one
+    /// without takes every frame.
     /// </summary>
     public override async Task SubscribeForData(IAsyncStreamReader<SubscribeForDataRequest> requestStream, IServerStreamWriter<Frames> responseStream, ServerCallContext context)
     {
         var subscriber = new ServiceState.Subscriber(Channel.CreateUnbounded<Frames>(), []);
-        lock (state)
-            state.Subscribers.Add(subscriber);
         var requests = Task.Run(async () =>
         {
             await foreach (var request in requestStream.ReadAllAsync(context.CancellationToken))
+            {
                 lock (subscriber.Ids)
                 {
                     subscriber.Ids.Clear();
                     subscriber.Ids.UnionWith(request.FrameIds.Select(f => f.Id));
                 }
+                lock (state)
+                    if (!state.Subscribers.Contains(subscriber))
+                        state.Subscribers.Add(subscriber);
+            }
         });
         try
         {
@@ -323,9 +327,9 @@ public class MeasurementServiceImpl(ServiceState state) : MeasurementService.Mea
         catch (OperationCanceledException) { }
         finally
         {
+            try { await requests; } catch (Exception) { }
             lock (state)
                 state.Subscribers.Remove(subscriber);
-            try { await requests; } catch (Exception) { }
         }
     }
 }

@@ -43,11 +43,7 @@ public class ServiceState
 
     public record Subscriber(Channel<Frames> Queue, HashSet<int> Ids);
 
-    /// <summary>
-    /// An error whose text holds no square brackets, since the CLI prints it as markup.
-    /// </summary>
-    public static RpcException Error(StatusCode code, string detail) =>
-        new(new Status(code, detail.Replace('[', '(').Replace(']', ')')));
+    public static RpcException Error(StatusCode code, string detail) => new(new Status(code, detail));
 
     public IEnumerable<Node> Nodes() =>
         Setup.Sources.Select(s => new Node(NodeKind.Source, s.BaseNode, s))

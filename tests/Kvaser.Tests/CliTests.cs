@@ -79,6 +79,7 @@ public class CliTests : IClassFixture<StandInFixture>
         var (code, json) = await Ck("get", "meas-setup");
         Assert.Equal(0, code);
         Assert.Contains("\"canMode\":\"CAN_MODE_CAN_FD\"", json);
+        Assert.Equal(-1, (await Ck("set", "meas-setup", "{not json")).Code);
 
         lock (State)
             State.Setup = new MeasurementSetup();
@@ -102,8 +103,10 @@ public class CliTests : IClassFixture<StandInFixture>
     {
         await AddCan();
         await Add("add", "messagelogger", "--name", "Log", "-p", "log.txt");
+        await Add("add", "filter", "--name", "[F]", "--previous-node", "CAN 1");
         var all = (await Ck("get", "nodes")).Output;
         Assert.Contains("CAN 1", all);
+        Assert.Contains("[F]", all);
         Assert.Contains("Type: CAN Channel", all);
         var targets = (await Ck("get", "nodes", "-t")).Output;
         Assert.Contains("Log", targets);
@@ -139,6 +142,8 @@ public class CliTests : IClassFixture<StandInFixture>
         Assert.Equal("2.2", State.Setup.Sources.Single(s => s.BaseNode.Name == "LIN 1").ChannelSettings.LinConfiguration.ProtocolVersion);
 
         Assert.Equal(0, (await Ck("add", "linchannel", "-a", "-r", "9600")).Code);
+        await Assert.ThrowsAsync<Spectre.Console.Cli.CommandRuntimeException>(() => Ck("add", "canchannel", "--name", "No number"));
+        await Assert.ThrowsAsync<Spectre.Console.Cli.CommandRuntimeException>(() => Ck("add", "linchannel", "--name", "No number"));
         Assert.Equal(2, State.Setup.Sources.Count(s => s.ChannelSettings.ConfigurationCase == ChannelSettings.ConfigurationOneofCase.LinConfiguration
                                                       && s.ChannelSettings.LinConfiguration.BitRate == 9600));
     }
@@ -151,9 +156,14 @@ public class CliTests : IClassFixture<StandInFixture>
         var generator = State.Setup.Sources.Single(s => s.BaseNode.Identifier == traffic).TrafficGeneratorSettings;
         Assert.Equal(0xAB, generator.Frame.Id);
         Assert.Equal("CAN 1", generator.ChannelIdentifier);
+        Assert.Equal(-1, (await Ck("add", "traffic", "CAN 1", "--id", "1", "-d", "010", "--name", "Odd")).Code);
 
-        var replay = await Add("add", "logreplay", "{\"1\":\"CAN 1\"}", "-p", TempFile(".kme50"), "-n", "Replay");
+        var replay = await Add("add", "logreplay", "{\"1\":\"CAN 1\"}", "-p", TempFile(".kme50"), "-n", "[Replay]");
         Assert.Equal("CAN 1", State.Setup.Sources.Single(s => s.BaseNode.Identifier == replay).LogReplaySettings.ChannelIdentifiers["1"]);
+        var (code, output) = await Ck("add", "logreplay", "{\"1\":\"CAN 1\"}", "-p", TempFile(".kme50"), "-n", "[Replay]");
+        Assert.Equal(-1, code);
+        Assert.Contains("AlreadyExists", output);
+        Assert.Contains("[Replay]", output);
     }
 
     [Fact]
@@ -189,8 +199,19 @@ public class CliTests : IClassFixture<StandInFixture>
         Assert.Equal(LogFileFormat.VectorBlfFd, settings.FileFormat);
         Assert.Equal(500, settings.StartTriggerSettings.Single().TimeoutTrigger);
 
-        var signal = await Add("add", "signallogger", "db.msg.speed", "--name", "SL", "-p", "b.mf4");
+        var signal = await Add("add", "signallogger", "db.msg.speed,db.msg.gear", "--name", "SL", "-p", "b.mf4");
         Assert.Equal(LogFileFormat.Mdf4xSignal, State.Setup.Targets.Single(t => t.BaseNode.Identifier == signal).SignalLoggerSettings.FileFormat);
+        Assert.Equal(["db.msg.speed", "db.msg.gear"], State.Setup.Targets.Single(t => t.BaseNode.Identifier == signal).SignalLoggerSettings.SignalFilter.SelectedSignals);
+    }
+
+    [Fact]
+    public async Task MessageLoggerSignalTriggersTakeOnlyValuesThatParse()
+    {
+        var logger = await Add("add", "messagelogger", "--name", "ML", "-p", "a.txt", "--start-signal-value", "0x1F", "--start-signal-qualified-name", "db.msg.speed");
+        Assert.Equal(31, State.Setup.Targets.Single(t => t.BaseNode.Identifier == logger).MessageLoggerSettings.StartTriggerSettings.Single().SignalValueTrigger.SignalValue);
+        Assert.Equal(-1, (await Ck("add", "messagelogger", "--name", "ML2", "-p", "a.txt", "--start-signal-value", "1.5", "--start-signal-qualified-name", "db.msg.speed")).Code);
+        Assert.Equal(-1, (await Ck("add", "messagelogger", "--name", "ML3", "-p", "a.txt", "--stop-signal-value", "0xZZ", "--stop-signal-qualified-name", "db.msg.speed")).Code);
+        Assert.Single(State.Setup.Targets);
     }
 
     [Fact]

@@ -413,8 +413,8 @@ internal static class CommandLineProcessor
             {
                 case ConsoleKey.Backspace:
                 {
-                    // Deletes the character left of the cursor and blanks its screen cell;
-                    // characters to its right are not redrawn.
+                    // Deletes the character left of the cursor and redraws the characters to
+                    // its right one cell to the left, blanking the cell the line no longer uses.
                     if (cursorPos > 0)
                     {
                         inputBuffer.RemoveAt(cursorPos - 1);
@@ -422,7 +422,7 @@ internal static class CommandLineProcessor
                         MoveCursorLeft();
                         var left = Console.CursorLeft;
                         var top = Console.CursorTop;
-                        Console.Write(' ');
+                        Console.Write(string.Concat(inputBuffer.Skip(cursorPos)) + ' ');
                         Console.SetCursorPosition(left, top);
                     }
 
@@ -491,7 +491,8 @@ internal static class CommandLineProcessor
                     {
                         inputBuffer.Insert(cursorPos, key.KeyChar);
                         cursorPos++;
-                        Console.Write(key.KeyChar);
+                        // The characters right of the cursor are redrawn one cell further on.
+                        Console.Write(string.Concat(inputBuffer.Skip(cursorPos - 1)));
                         MoveCursorRight();
                     }
 

@@ -11,7 +11,7 @@ internal static class Terminal
 {
     public static void ExecuteCommand(string command)
     {
-        var process = CreateProcess(command);
+        using var process = CreateProcess(command);
 
         // Output and errors print in arrival order; empty lines are dropped.
         process.OutputDataReceived += (sender, e) =>
@@ -40,13 +40,15 @@ internal static class Terminal
     {
         var outputBuilder = new StringBuilder();
 
-        var process = CreateProcess(command);
+        using var process = CreateProcess(command);
 
         process.OutputDataReceived += (sender, e) =>
         {
             if (!string.IsNullOrEmpty(e.Data))
             {
-                outputBuilder.AppendLine(e.Data);
+                // The two streams are read on different threads, so appends take turns.
+                lock (outputBuilder)
+                    outputBuilder.AppendLine(e.Data);
             }
         };
 
@@ -54,7 +56,8 @@ internal static class Terminal
         {
             if (!string.IsNullOrEmpty(e.Data))
             {
-                outputBuilder.AppendLine(e.Data);
+                lock (outputBuilder)
+                    outputBuilder.AppendLine(e.Data);
             }
         };
 

@@ -169,17 +169,17 @@ namespace Kvaser.KvrLib
 
         public static Status ConfigActiveProfileGet(int can_channel_no, out int profile_number)
         {
-            return (Status)KvrLibDLL.kvrConfigActiveProfileGet(can_channel_no, out profile_number);
+            return KvrLibDLL.kvrConfigActiveProfileGet(can_channel_no, out profile_number);
         }
 
         public static Status ConfigActiveProfileSet(int can_channel_no, int profile_number)
         {
-            return (Status)KvrLibDLL.kvrConfigActiveProfileSet(can_channel_no, profile_number);
+            return KvrLibDLL.kvrConfigActiveProfileSet(can_channel_no, profile_number);
         }
 
         public static Status ConfigClear(ConfigHnd ch)
         {
-            return (Status)KvrLibDLL.kvrConfigClear(ch.handle);
+            return KvrLibDLL.kvrConfigClear(ch.handle);
         }
 
         public static void ConfigClose(ConfigHnd ch)
@@ -195,7 +195,7 @@ namespace Kvaser.KvrLib
         {
             var buffer = new byte[4096];
 
-            var status = (Status)KvrLibDLL.kvrConfigGet(ch.handle, buffer, (uint)buffer.Length);
+            var status = KvrLibDLL.kvrConfigGet(ch.handle, buffer, (uint)buffer.Length);
 
             xml_buffer = status == Status.OK ? GetUTF8String(buffer) : "";
 
@@ -206,7 +206,7 @@ namespace Kvaser.KvrLib
         {
             var buffer = new byte[4096];
 
-            var status = (Status)KvrLibDLL.kvrConfigInfoGet(can_channel_no, profile_no, buffer, (uint)buffer.Length);
+            var status = KvrLibDLL.kvrConfigInfoGet(can_channel_no, profile_no, buffer, (uint)buffer.Length);
 
             xml_buffer = status == Status.OK ? GetUTF8String(buffer) : "";
 
@@ -215,7 +215,7 @@ namespace Kvaser.KvrLib
 
         public static Status ConfigNoProfilesGet(int can_channel_no, out int no_profiles)
         {
-            return (Status)KvrLibDLL.kvrConfigNoProfilesGet(can_channel_no, out no_profiles);
+            return KvrLibDLL.kvrConfigNoProfilesGet(can_channel_no, out no_profiles);
         }
 
         public static Status ConfigOpen(int can_channel_no, ConfigMode mode, string password,
@@ -225,7 +225,7 @@ namespace Kvaser.KvrLib
             // depends on the native call. The status tells whether it can be used.
             ch = new ConfigHnd();
 
-            return (Status)KvrLibDLL.kvrConfigOpen(can_channel_no, (int)mode, GetUTF8Bytes(password), out ch.handle);
+            return KvrLibDLL.kvrConfigOpen(can_channel_no, (int)mode, GetUTF8Bytes(password), out ch.handle);
         }
 
         public static Status ConfigOpenEx(int can_channel_no, ConfigMode mode, string password,
@@ -238,12 +238,12 @@ namespace Kvaser.KvrLib
             if (profile_no < 0)
                 return Status.PARAMETER;
 
-            return (Status)KvrLibDLL.kvrConfigOpenEx(can_channel_no, (int)mode, GetUTF8Bytes(password), out ch.handle, (uint) profile_no);
+            return KvrLibDLL.kvrConfigOpenEx(can_channel_no, (int)mode, GetUTF8Bytes(password), out ch.handle, (uint) profile_no);
         }
 
         public static Status ConfigSet(ConfigHnd ch, string xml_buffer)
         {
-            return (Status)KvrLibDLL.kvrConfigSet(ch.handle, GetUTF8Bytes(xml_buffer));
+            return KvrLibDLL.kvrConfigSet(ch.handle, GetUTF8Bytes(xml_buffer));
         }
 
         /// <summary>
@@ -257,7 +257,7 @@ namespace Kvaser.KvrLib
             var errorBufferSize = desiredErrorBufferSize;
             var errBuffer = new byte[errorBufferSize];
 
-            var status = (Status) KvrLibDLL.kvrConfigVerifyXml(GetUTF8Bytes(xml_buffer), errBuffer, errorBufferSize);
+            var status = KvrLibDLL.kvrConfigVerifyXml(GetUTF8Bytes(xml_buffer), errBuffer, errorBufferSize);
 
             err_buffer = GetUTF8String(errBuffer);
 
@@ -334,9 +334,9 @@ namespace Kvaser.KvrLib
             destination.ean_hi = (int)source.ean_hi;
             destination.ean_lo = (int)source.ean_lo;
             destination.ser_no = (int)source.ser_no;
-            destination.fw_major_ver = (int)source.fw_major_ver;
-            destination.fw_minor_ver = (int)source.fw_minor_ver;
-            destination.fw_build_ver = (int)source.fw_build_ver;
+            destination.fw_major_ver = source.fw_major_ver;
+            destination.fw_minor_ver = source.fw_minor_ver;
+            destination.fw_build_ver = source.fw_build_ver;
             fixed (byte* p_buffer = buffer)
             {
                 Buffer.MemoryCopy(source.name, p_buffer, buffer.Length, 256);
@@ -392,7 +392,7 @@ namespace Kvaser.KvrLib
 
             // The native status is returned as is. state and start_info are cast even when the
             // call fails, so they are only meaningful on OK.
-            var _status = (Status) KvrLibDLL.kvrDeviceGetServiceStatus(_device_info, out _state, out _start_info);
+            var _status = KvrLibDLL.kvrDeviceGetServiceStatus(_device_info, out _state, out _start_info);
 
             state = (ServiceState) _state;
             start_info = (StartInfo) _start_info;
@@ -410,7 +410,7 @@ namespace Kvaser.KvrLib
 
             CopyDeviceClassToStruct(device_info, out _device_info);
 
-            var _status = (Status) KvrLibDLL.kvrDeviceGetServiceStatusText(_device_info,
+            var _status = KvrLibDLL.kvrDeviceGetServiceStatusText(_device_info,
                 buffer, (uint) buffer.Length);
 
             // Unlike most getters here, failure gives null rather than an empty string.
@@ -421,12 +421,12 @@ namespace Kvaser.KvrLib
 
         public static Status DiscoveryClearDevicesAtExit(bool onoff)
         {
-            return (Status)KvrLibDLL.kvrDiscoveryClearDevicesAtExit(onoff ? 1 : 0);
+            return KvrLibDLL.kvrDiscoveryClearDevicesAtExit(onoff ? 1 : 0);
         }
 
         public static Status DiscoveryClose(DiscoveryHnd dh)
         {
-            return (Status)KvrLibDLL.kvrDiscoveryClose(dh.handle);
+            return KvrLibDLL.kvrDiscoveryClose(dh.handle);
         }
 
         /// <summary>
@@ -444,7 +444,7 @@ namespace Kvaser.KvrLib
             Status status;
             fixed (KvrLibDLL.kvrAddress* p_dll_address_list = &dll_address_list[0])
             {
-                status = (Status) KvrLibDLL.kvrDiscoveryGetDefaultAddresses((IntPtr) p_dll_address_list,
+                status = KvrLibDLL.kvrDiscoveryGetDefaultAddresses((IntPtr) p_dll_address_list,
                     512, out count, (uint)address_type_flags);
             }
 
@@ -478,7 +478,7 @@ namespace Kvaser.KvrLib
 
             KvrLibDLL.kvrDeviceInfo dll_device_info;
 
-            status = (Status) KvrLibDLL.kvrDiscoveryGetResults(dh.handle, out dll_device_info);
+            status = KvrLibDLL.kvrDiscoveryGetResults(dh.handle, out dll_device_info);
 
             if (status == Status.OK)
             {
@@ -494,7 +494,7 @@ namespace Kvaser.KvrLib
 
             int _dh;
 
-            var status = (Status)KvrLibDLL.kvrDiscoveryOpen(out _dh);
+            var status = KvrLibDLL.kvrDiscoveryOpen(out _dh);
 
             // The handle stays 0 unless the open succeeded.
             if (status == Status.OK)
@@ -526,7 +526,7 @@ namespace Kvaser.KvrLib
                 }
             }
 
-            return (Status)KvrLibDLL.kvrDiscoverySetAddresses(dh.handle, dll_address_list, (uint)dll_address_list.Length);
+            return KvrLibDLL.kvrDiscoverySetAddresses(dh.handle, dll_address_list, (uint)dll_address_list.Length);
         }
 
         public static Status DiscoverySetEncryptionKey(DeviceInfo device_info, string key)
@@ -535,7 +535,7 @@ namespace Kvaser.KvrLib
 
             CopyDeviceClassToStruct(device_info, out _device_info);
 
-            return (Status)KvrLibDLL.kvrDiscoverySetEncryptionKey(_device_info,
+            return KvrLibDLL.kvrDiscoverySetEncryptionKey(_device_info,
                 GetUTF8Bytes(key));
         }
 
@@ -545,7 +545,7 @@ namespace Kvaser.KvrLib
 
             CopyDeviceClassToStruct(device_info, out _device_info);
 
-            return (Status)KvrLibDLL.kvrDiscoverySetPassword(_device_info,
+            return KvrLibDLL.kvrDiscoverySetPassword(_device_info,
                 GetUTF8Bytes(password));
         }
 
@@ -556,7 +556,7 @@ namespace Kvaser.KvrLib
             if (delay_ms < 0 || timeout_ms < 0)
                 return Status.PARAMETER;
 
-            return (Status)KvrLibDLL.kvrDiscoveryStart(dh.handle, (uint)delay_ms, (uint)timeout_ms);
+            return KvrLibDLL.kvrDiscoveryStart(dh.handle, (uint)delay_ms, (uint)timeout_ms);
         }
 
         public static Status DiscoveryStartEx(DiscoveryHnd dh, int delay_ms, int timeout_ms, bool add_stored)
@@ -564,7 +564,7 @@ namespace Kvaser.KvrLib
             if (delay_ms < 0 || timeout_ms < 0)
                 return Status.PARAMETER;
 
-            return (Status)KvrLibDLL.kvrDiscoveryStartEx(dh.handle, (uint)delay_ms, (uint)timeout_ms,
+            return KvrLibDLL.kvrDiscoveryStartEx(dh.handle, (uint)delay_ms, (uint)timeout_ms,
                 add_stored ? 1 : 0);
         }
 
@@ -598,7 +598,7 @@ namespace Kvaser.KvrLib
                 CopyDeviceClassToStruct(device_info_list[i], out _device_info_list[i]);
             }
 
-            return (Status)KvrLibDLL.kvrDiscoveryStoreDevices(_device_info_list, (uint)_device_info_list.Length);
+            return KvrLibDLL.kvrDiscoveryStoreDevices(_device_info_list, (uint)_device_info_list.Length);
         }
 
         private static unsafe KvrLibDLL.kvrAddress GetAddressAsStruct(Address source)
@@ -654,7 +654,7 @@ namespace Kvaser.KvrLib
 
             // The error code is passed through unchanged. The return value is the status of the
             // lookup itself, not the error being described.
-            var status = (Status)KvrLibDLL.kvrGetErrorText(error, buffer, bufferSize);
+            var status = KvrLibDLL.kvrGetErrorText(error, buffer, bufferSize);
 
             error_text = status == 0 ? GetUTF8String(buffer) : "";
 
@@ -695,7 +695,7 @@ namespace Kvaser.KvrLib
         {
             var buffer = new byte[1024];
 
-            var status = (Status)KvrLibDLL.kvrHostName((uint)ean_hi, (uint)ean_lo, (uint)ser_no, buffer,
+            var status = KvrLibDLL.kvrHostName((uint)ean_hi, (uint)ean_lo, (uint)ser_no, buffer,
                 (uint)buffer.Length);
 
             host_string = status == 0 ? GetUTF8String(buffer) : "";
@@ -710,7 +710,7 @@ namespace Kvaser.KvrLib
 
         public static Status NetworkConnectionTest(ConfigHnd ch, int active)
         {
-            return (Status)KvrLibDLL.kvrNetworkConnectionTest(ch.handle, active);
+            return KvrLibDLL.kvrNetworkConnectionTest(ch.handle, active);
         }
 
         public static Status NetworkGenerateWepKeys(string pass_phrase, 
@@ -729,7 +729,7 @@ namespace Kvaser.KvrLib
                    local_key64_4 = new byte[11],
                    local_key128 = new byte[27];
 
-            var status = (Status)KvrLibDLL.kvrNetworkGenerateWepKeys(GetUTF8Bytes(pass_phrase), 
+            var status = KvrLibDLL.kvrNetworkGenerateWepKeys(GetUTF8Bytes(pass_phrase), 
                 local_key64_1, 
                 local_key64_2, 
                 local_key64_3, 
@@ -766,7 +766,7 @@ namespace Kvaser.KvrLib
             // This is a 65-byte output buffer for the WPA key.
             byte[] local_key = new byte[65];
 
-            var status = (Status)KvrLibDLL.kvrNetworkGenerateWpaKeys(
+            var status = KvrLibDLL.kvrNetworkGenerateWpaKeys(
                 GetUTF8Bytes(pass_phrase), 
                 GetUTF8Bytes(ssid), 
                 local_key);
@@ -797,7 +797,7 @@ namespace Kvaser.KvrLib
             KvrLibDLL.kvrAddress _address1, _address2, _netmask, _gateway;
             int _dhcp;
 
-            status = (Status) KvrLibDLL.kvrNetworkGetAddressInfo(ch.handle, out _address1,
+            status = KvrLibDLL.kvrNetworkGetAddressInfo(ch.handle, out _address1,
                                                 out _address2,
                                                 out _netmask,
                                                 out _gateway,
@@ -825,7 +825,7 @@ namespace Kvaser.KvrLib
         {
             int _state;
 
-            Status status = (Status) KvrLibDLL.kvrNetworkGetConnectionStatus(ch.handle,
+            Status status = KvrLibDLL.kvrNetworkGetConnectionStatus(ch.handle,
                                                 out _state,
                                                 out tx_rate,
                                                 out rx_rate,
@@ -843,7 +843,7 @@ namespace Kvaser.KvrLib
         {
             byte[] buffer = new byte[1024];
 
-            var status = (Status)KvrLibDLL.kvrNetworkGetHostName(ch.handle, buffer, (uint)buffer.Length);
+            var status = KvrLibDLL.kvrNetworkGetHostName(ch.handle, buffer, (uint)buffer.Length);
 
             host_string = status == 0 ? GetUTF8String(buffer) : "";
 
@@ -862,7 +862,7 @@ namespace Kvaser.KvrLib
 
             uint rssiHistoryLength, rttHistoryLength;
 
-            var status = (Status)KvrLibDLL.kvrNetworkGetRssiRtt(ch.handle,
+            var status = KvrLibDLL.kvrNetworkGetRssiRtt(ch.handle,
                 _rssiHistory, maxHistory, out rssiHistoryLength,
                 _rttHistory, maxHistory, out rttHistoryLength);
 
@@ -881,17 +881,17 @@ namespace Kvaser.KvrLib
 
         public static Status ServiceQuery(out int status)
         {
-            return (Status)KvrLibDLL.kvrServiceQuery(out status);
+            return KvrLibDLL.kvrServiceQuery(out status);
         }
 
         public static Status ServiceStart(out int status)
         {
-            return (Status)KvrLibDLL.kvrServiceStart(out status);
+            return KvrLibDLL.kvrServiceStart(out status);
         }
 
         public static Status ServiceStop(out int status)
         {
-            return (Status)KvrLibDLL.kvrServiceStop(out status);
+            return KvrLibDLL.kvrServiceStop(out status);
         }
 
         public static Status StringFromAddress(out string address_string, Address address)
@@ -900,7 +900,7 @@ namespace Kvaser.KvrLib
             var buffer = new byte[1024];
             var dll_address = GetAddressAsStruct(address);
 
-            status = (Status)KvrLibDLL.kvrStringFromAddress(buffer, (uint)buffer.Length,
+            status = KvrLibDLL.kvrStringFromAddress(buffer, (uint)buffer.Length,
                                                                 dll_address);
 
             address_string = status == 0 ? GetUTF8String(buffer) : "";
@@ -939,7 +939,7 @@ namespace Kvaser.KvrLib
             KvrLibDLL.kvrCipherInfoElement dll_wpa_info;
             KvrLibDLL.kvrCipherInfoElement dll_rsn_info;
 
-            status = (Status)KvrLibDLL.kvrWlanGetScanResults(ch.handle,
+            status = KvrLibDLL.kvrWlanGetScanResults(ch.handle,
                 out rssi,
                 out channel,
                 out dll_mac,
@@ -983,7 +983,7 @@ namespace Kvaser.KvrLib
             KvrLibDLL.kvrCipherInfoElement _wpa_info = GetCipherInfoElementAsStruct(wpa_info);
             KvrLibDLL.kvrCipherInfoElement _rsn_info = GetCipherInfoElementAsStruct(rsn_info);
 
-            status = (Status) KvrLibDLL.kvrWlanGetSecurityText(buffer,
+            status = KvrLibDLL.kvrWlanGetSecurityText(buffer,
                 buffer_size,
                 (uint) capability,
                 (uint) type_wpa,
@@ -999,7 +999,7 @@ namespace Kvaser.KvrLib
         public static Status WlanStartScan(ConfigHnd ch, int active,
             Bss bss_type, RegulatoryDomain domain)
         {
-            return (Status)KvrLibDLL.kvrWlanStartScan(ch.handle, active,
+            return KvrLibDLL.kvrWlanStartScan(ch.handle, active,
                 (int)bss_type, (int)domain);
         }
 

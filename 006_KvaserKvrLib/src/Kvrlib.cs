@@ -193,7 +193,7 @@ namespace Kvaser.KvrLib
         /// </summary>
         public static Status ConfigGet(ConfigHnd ch, out string xml_buffer)
         {
-            var buffer = new byte[4096];
+            var buffer = new byte[KvrLibDLL.MAX_XML_BUFFER_SIZE];
 
             var status = KvrLibDLL.kvrConfigGet(ch.handle, buffer, (uint)buffer.Length);
 
@@ -204,7 +204,7 @@ namespace Kvaser.KvrLib
 
         public static Status ConfigInfoGet(int can_channel_no, int profile_no, out string xml_buffer)
         {
-            var buffer = new byte[4096];
+            var buffer = new byte[KvrLibDLL.MAX_XML_BUFFER_SIZE];
 
             var status = KvrLibDLL.kvrConfigInfoGet(can_channel_no, profile_no, buffer, (uint)buffer.Length);
 
@@ -252,12 +252,9 @@ namespace Kvaser.KvrLib
         /// </summary>
         public static Status ConfigVerifyXml(string xml_buffer, out string err_buffer)
         {
-            const uint desiredErrorBufferSize = 2024;
+            var errBuffer = new byte[KvrLibDLL.MAX_ERR_BUFFER_SIZE];
 
-            var errorBufferSize = desiredErrorBufferSize;
-            var errBuffer = new byte[errorBufferSize];
-
-            var status = KvrLibDLL.kvrConfigVerifyXml(GetUTF8Bytes(xml_buffer), errBuffer, errorBufferSize);
+            var status = KvrLibDLL.kvrConfigVerifyXml(GetUTF8Bytes(xml_buffer), errBuffer, KvrLibDLL.MAX_ERR_BUFFER_SIZE);
 
             err_buffer = GetUTF8String(errBuffer);
 
@@ -287,14 +284,14 @@ namespace Kvaser.KvrLib
             // throw, because the source length exceeds the destination size.
             fixed (byte* p_destination = destination.name, p_buffer = buffer)
             {
-                Buffer.MemoryCopy(p_buffer, p_destination, 256, buffer.Length);
+                Buffer.MemoryCopy(p_buffer, p_destination, KvrLibDLL.kvrDeviceInfo.MAX_NAME_SIZE, buffer.Length);
             }
             // Uses the same 256-byte limit as the name. The host name must encode to at most 255
             // bytes plus its terminator.
             buffer = GetUTF8Bytes(source.host_name);
             fixed (byte* p_destination = destination.host_name, p_buffer = buffer)
             {
-                Buffer.MemoryCopy(p_buffer, p_destination, 256, buffer.Length);
+                Buffer.MemoryCopy(p_buffer, p_destination, KvrLibDLL.kvrDeviceInfo.MAX_NAME_SIZE, buffer.Length);
             }
             destination.usage = (int)source.usage;
             destination.accessibility = (int)source.accessibility;
@@ -302,7 +299,7 @@ namespace Kvaser.KvrLib
             // allocates exactly 256.
             fixed (byte* p_destination = destination.accessibility_pwd, p_source = source.accessibility_pwd)
             {
-                Buffer.MemoryCopy(p_source, p_destination, 256, source.accessibility_pwd.Length);
+                Buffer.MemoryCopy(p_source, p_destination, KvrLibDLL.kvrDeviceInfo.MAX_PASSWORD_SIZE, source.accessibility_pwd.Length);
             }
             // The three addresses go through the same 20-byte copy as GetAddressAsStruct. Each
             // Address.address array must therefore be at most 20 bytes.
@@ -315,7 +312,7 @@ namespace Kvaser.KvrLib
             // longer array assigned by a caller throws.
             fixed (byte* p_source = source.encryption_key, p_destination = destination.encryption_key)
             {
-                Buffer.MemoryCopy(p_source, p_destination, 32, source.encryption_key.Length);
+                Buffer.MemoryCopy(p_source, p_destination, KvrLibDLL.kvrDeviceInfo.MAX_ENCRYPTION_KEY_SIZE, source.encryption_key.Length);
             }
         }
 
@@ -328,7 +325,7 @@ namespace Kvaser.KvrLib
         {
             // One 256-byte scratch buffer is used for both name and host_name. Each copy
             // overwrites all 256 bytes, so nothing from the name carries over into the host name.
-            byte[] buffer = new byte[256];
+            byte[] buffer = new byte[KvrLibDLL.kvrDeviceInfo.MAX_NAME_SIZE];
             destination = new DeviceInfo();
             destination.struct_size = (int)source.struct_size;
             destination.ean_hi = (int)source.ean_hi;
@@ -339,12 +336,12 @@ namespace Kvaser.KvrLib
             destination.fw_build_ver = source.fw_build_ver;
             fixed (byte* p_buffer = buffer)
             {
-                Buffer.MemoryCopy(source.name, p_buffer, buffer.Length, 256);
+                Buffer.MemoryCopy(source.name, p_buffer, buffer.Length, KvrLibDLL.kvrDeviceInfo.MAX_NAME_SIZE);
             }
             destination.name = GetUTF8String(buffer);
             fixed (byte* p_buffer = buffer)
             {
-                Buffer.MemoryCopy(source.host_name, p_buffer, buffer.Length, 256);
+                Buffer.MemoryCopy(source.host_name, p_buffer, buffer.Length, KvrLibDLL.kvrDeviceInfo.MAX_NAME_SIZE);
             }
             destination.host_name = GetUTF8String(buffer);
             destination.usage = (DeviceUsage) source.usage;
@@ -353,30 +350,30 @@ namespace Kvaser.KvrLib
             {
                 // The copy limit is buffer.Length, which is 256 and equals the size of
                 // accessibility_pwd set by the DeviceInfo constructor.
-                Buffer.MemoryCopy(source.accessibility_pwd, p_destination, buffer.Length, 256);
+                Buffer.MemoryCopy(source.accessibility_pwd, p_destination, buffer.Length, KvrLibDLL.kvrDeviceInfo.MAX_PASSWORD_SIZE);
             }
             fixed (byte* p_destination = destination.device_address.address)
             {
                 // The native address field holds 20 bytes, and Address allocates 20, so the whole
                 // field is copied with no trimming.
-                Buffer.MemoryCopy(source.device_address.address, p_destination, destination.device_address.address.Length, 20);
+                Buffer.MemoryCopy(source.device_address.address, p_destination, destination.device_address.address.Length, KvrLibDLL.kvrAddress.ADDRESS_SIZE);
             }
             destination.device_address.type = (AddressType)source.device_address.type;
             fixed (byte* p_destination = destination.client_address.address)
             {
-                Buffer.MemoryCopy(source.client_address.address, p_destination, destination.device_address.address.Length, 20);
+                Buffer.MemoryCopy(source.client_address.address, p_destination, destination.client_address.address.Length, KvrLibDLL.kvrAddress.ADDRESS_SIZE);
             }
             destination.client_address.type = (AddressType)source.client_address.type;
             fixed (byte* p_destination = destination.base_station_id.address)
             {
-                Buffer.MemoryCopy(source.base_station_id.address, p_destination, destination.device_address.address.Length, 20);
+                Buffer.MemoryCopy(source.base_station_id.address, p_destination, destination.base_station_id.address.Length, KvrLibDLL.kvrAddress.ADDRESS_SIZE);
             }
             destination.base_station_id.type = (AddressType)source.base_station_id.type;
             destination.request_connection = source.request_connection;
             destination.availability = (Availability)source.availability;
             fixed (byte* p_destination = destination.encryption_key)
             {
-                Buffer.MemoryCopy(source.encryption_key, p_destination, destination.encryption_key.Length, 32);
+                Buffer.MemoryCopy(source.encryption_key, p_destination, destination.encryption_key.Length, KvrLibDLL.kvrDeviceInfo.MAX_ENCRYPTION_KEY_SIZE);
             }
         }
 
@@ -403,8 +400,7 @@ namespace Kvaser.KvrLib
         public static Status DeviceGetServiceStatusText(DeviceInfo device_info,
             out string status_text)
         {
-            const int maxSize = 1024;
-            byte[] buffer = new byte[maxSize];
+            byte[] buffer = new byte[KvrLibDLL.MAX_STRING_SIZE];
 
             KvrLibDLL.kvrDeviceInfo _device_info = new KvrLibDLL.kvrDeviceInfo();
 
@@ -437,15 +433,15 @@ namespace Kvaser.KvrLib
         {
             address_list = null;
             var count = 0u;
-            // The 512 here must match the capacity passed in the call below, or the native side
-            // could write past the array.
-            var dll_address_list = new KvrLibDLL.kvrAddress[512];
+            // The array's length must match the capacity passed in the call below, or the native
+            // side could write past the array.
+            var dll_address_list = new KvrLibDLL.kvrAddress[KvrLibDLL.MAX_ADDRESS_LIST_SIZE];
 
             Status status;
             fixed (KvrLibDLL.kvrAddress* p_dll_address_list = &dll_address_list[0])
             {
                 status = KvrLibDLL.kvrDiscoveryGetDefaultAddresses((IntPtr) p_dll_address_list,
-                    512, out count, (uint)address_type_flags);
+                    KvrLibDLL.MAX_ADDRESS_LIST_SIZE, out count, (uint)address_type_flags);
             }
 
             // On failure address_list stays null rather than empty, so callers must check the
@@ -521,7 +517,7 @@ namespace Kvaser.KvrLib
                     // Address.address array throws instead of being truncated.
                     Buffer.MemoryCopy(p_address,
                         p_dll_address,
-                        20,
+                        KvrLibDLL.kvrAddress.ADDRESS_SIZE,
                         address_list[i].address.Length);
                 }
             }
@@ -581,7 +577,7 @@ namespace Kvaser.KvrLib
         {
             // Caps the list at 512 entries. Longer lists return PARAMETER without calling the
             // native library.
-            if (device_info_list.Length > 512)
+            if (device_info_list.Length > KvrLibDLL.MAX_LIST_SIZE)
             {
                 return Status.PARAMETER;
             }
@@ -607,7 +603,7 @@ namespace Kvaser.KvrLib
             destination.type = (uint)source.type;
             fixed (byte* p_source = source.address)
             {
-                Buffer.MemoryCopy(p_source, destination.address, 20, source.address.Length);
+                Buffer.MemoryCopy(p_source, destination.address, KvrLibDLL.kvrAddress.ADDRESS_SIZE, source.address.Length);
             }
             return destination;
         }
@@ -618,7 +614,7 @@ namespace Kvaser.KvrLib
             destination.type = (AddressType)source.type;
             fixed (byte* p_destination = destination.address)
             {
-                Buffer.MemoryCopy(source.address, p_destination, 20, destination.address.Length);
+                Buffer.MemoryCopy(source.address, p_destination, KvrLibDLL.kvrAddress.ADDRESS_SIZE, destination.address.Length);
             }
             return destination;
         }
@@ -649,14 +645,13 @@ namespace Kvaser.KvrLib
 
         public static Status GetErrorText(Status error, out string error_text)
         {
-            const int bufferSize = 1024;
-            byte[] buffer = new byte[bufferSize];
+            byte[] buffer = new byte[KvrLibDLL.MAX_STRING_SIZE];
 
             // The error code is passed through unchanged. The return value is the status of the
             // lookup itself, not the error being described.
-            var status = KvrLibDLL.kvrGetErrorText(error, buffer, bufferSize);
+            var status = KvrLibDLL.kvrGetErrorText(error, buffer, KvrLibDLL.MAX_STRING_SIZE);
 
-            error_text = status == 0 ? GetUTF8String(buffer) : "";
+            error_text = status == Status.OK ? GetUTF8String(buffer) : "";
 
             return status;
         }
@@ -693,12 +688,12 @@ namespace Kvaser.KvrLib
 
         public static Status HostName(int ean_hi, int ean_lo, int ser_no, out string host_string)
         {
-            var buffer = new byte[1024];
+            var buffer = new byte[KvrLibDLL.MAX_STRING_SIZE];
 
             var status = KvrLibDLL.kvrHostName((uint)ean_hi, (uint)ean_lo, (uint)ser_no, buffer,
                 (uint)buffer.Length);
 
-            host_string = status == 0 ? GetUTF8String(buffer) : "";
+            host_string = status == Status.OK ? GetUTF8String(buffer) : "";
 
             return status;
         }
@@ -841,11 +836,11 @@ namespace Kvaser.KvrLib
 
         public static Status NetworkGetHostName(ConfigHnd ch, out string host_string)
         {
-            byte[] buffer = new byte[1024];
+            byte[] buffer = new byte[KvrLibDLL.MAX_STRING_SIZE];
 
             var status = KvrLibDLL.kvrNetworkGetHostName(ch.handle, buffer, (uint)buffer.Length);
 
-            host_string = status == 0 ? GetUTF8String(buffer) : "";
+            host_string = status == Status.OK ? GetUTF8String(buffer) : "";
 
             return status;
         }
@@ -897,13 +892,13 @@ namespace Kvaser.KvrLib
         public static Status StringFromAddress(out string address_string, Address address)
         {
             Status status;
-            var buffer = new byte[1024];
+            var buffer = new byte[KvrLibDLL.MAX_STRING_SIZE];
             var dll_address = GetAddressAsStruct(address);
 
             status = KvrLibDLL.kvrStringFromAddress(buffer, (uint)buffer.Length,
                                                                 dll_address);
 
-            address_string = status == 0 ? GetUTF8String(buffer) : "";
+            address_string = status == Status.OK ? GetUTF8String(buffer) : "";
 
             return status;
         }
@@ -929,8 +924,7 @@ namespace Kvaser.KvrLib
             wpa_info = null;
             rsn_info = null;
 
-            const int ssid_size = 1024;
-            byte[] ssid_buffer = new byte[ssid_size];
+            byte[] ssid_buffer = new byte[KvrLibDLL.MAX_STRING_SIZE];
             Status status;
             KvrLibDLL.kvrAddress dll_mac;
             int dll_bss_type;
@@ -974,8 +968,7 @@ namespace Kvaser.KvrLib
                 CipherInfoElement wpa_info,
                 CipherInfoElement rsn_info)
         {
-            const int buffer_size = 512;
-            byte[] buffer = new byte[buffer_size];
+            byte[] buffer = new byte[KvrLibDLL.MAX_SECURITY_STRING_LENGTH];
 
             Status status;
 
@@ -984,14 +977,14 @@ namespace Kvaser.KvrLib
             KvrLibDLL.kvrCipherInfoElement _rsn_info = GetCipherInfoElementAsStruct(rsn_info);
 
             status = KvrLibDLL.kvrWlanGetSecurityText(buffer,
-                buffer_size,
+                KvrLibDLL.MAX_SECURITY_STRING_LENGTH,
                 (uint) capability,
                 (uint) type_wpa,
                 _wpa_info,
                 _rsn_info);
 
             // On failure security_string is null, as with the service status text.
-            security_string = status == 0 ? GetUTF8String(buffer) : null;
+            security_string = status == Status.OK ? GetUTF8String(buffer) : null;
             return status;
 
         }
@@ -1015,7 +1008,7 @@ namespace Kvaser.KvrLib
             public Address()
             {
                 type = AddressType.UNKNOWN;
-                address = new byte[20];
+                address = new byte[KvrLibDLL.kvrAddress.ADDRESS_SIZE];
             }
         }
 
@@ -1087,13 +1080,13 @@ namespace Kvaser.KvrLib
                 this.host_name = "";
                 this.usage = DeviceUsage.UNKNOWN;
                 this.accessibility = Accessibility.UNKNOWN;
-                this.accessibility_pwd = new byte[256];
+                this.accessibility_pwd = new byte[KvrLibDLL.kvrDeviceInfo.MAX_PASSWORD_SIZE];
                 this.device_address = new Address();
                 this.client_address = new Address();
                 this.base_station_id = new Address();
                 this.request_connection = 0;
                 this.availability = Availability.NONE;
-                this.encryption_key = new byte[32];
+                this.encryption_key = new byte[KvrLibDLL.kvrDeviceInfo.MAX_ENCRYPTION_KEY_SIZE];
             }
         }
 

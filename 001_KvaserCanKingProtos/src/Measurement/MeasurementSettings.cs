@@ -830,9 +830,9 @@ public sealed partial class ChannelSettings : pb::IMessage<ChannelSettings>
   public global::Kvaser.CanKing.Protos.Measurement.CanChannelConfiguration CanConfiguration {
     // The cast is safe only because the case check comes first. The shared slot may hold the LIN
     // type.
-    get { return configurationCase_ == ConfigurationOneofCase.CanConfiguration ? (global::Kvaser.CanKing.Protos.Measurement.CanChannelConfiguration) Configuration_ : null; }
+    get { return configurationCase_ == ConfigurationOneofCase.CanConfiguration ? (global::Kvaser.CanKing.Protos.Measurement.CanChannelConfiguration) configuration_ : null; }
     set {
-      Configuration_ = value;
+      configuration_ = value;
       configurationCase_ = value == null ? ConfigurationOneofCase.None : ConfigurationOneofCase.CanConfiguration;
     }
   }
@@ -843,9 +843,9 @@ public sealed partial class ChannelSettings : pb::IMessage<ChannelSettings>
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public global::Kvaser.CanKing.Protos.Measurement.LinChannelConfiguration LinConfiguration {
-    get { return configurationCase_ == ConfigurationOneofCase.LinConfiguration ? (global::Kvaser.CanKing.Protos.Measurement.LinChannelConfiguration) Configuration_ : null; }
+    get { return configurationCase_ == ConfigurationOneofCase.LinConfiguration ? (global::Kvaser.CanKing.Protos.Measurement.LinChannelConfiguration) configuration_ : null; }
     set {
-      Configuration_ = value;
+      configuration_ = value;
       configurationCase_ = value == null ? ConfigurationOneofCase.None : ConfigurationOneofCase.LinConfiguration;
     }
   }
@@ -1308,9 +1308,9 @@ public sealed partial class InterpreterSettings : pb::IMessage<InterpreterSettin
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public global::Kvaser.CanKing.Protos.Measurement.J1939InterpreterSettings J1939Settings {
-    get { return settingsCase_ == SettingsOneofCase.J1939Settings ? (global::Kvaser.CanKing.Protos.Measurement.J1939InterpreterSettings) Settings_ : null; }
+    get { return settingsCase_ == SettingsOneofCase.J1939Settings ? (global::Kvaser.CanKing.Protos.Measurement.J1939InterpreterSettings) settings_ : null; }
     set {
-      Settings_ = value;
+      settings_ = value;
       settingsCase_ = value == null ? SettingsOneofCase.None : SettingsOneofCase.J1939Settings;
     }
   }
@@ -1553,9 +1553,9 @@ public sealed partial class TriggerSettings : pb::IMessage<TriggerSettings>
   public double TimeoutTrigger {
     // The value is stored boxed in the shared slot and unboxed here. That is valid only when the
     // case is TimeoutTrigger, which the check ensures.
-    get { return triggerCase_ == TriggerOneofCase.TimeoutTrigger ? (double) Trigger_ : 0D; }
+    get { return triggerCase_ == TriggerOneofCase.TimeoutTrigger ? (double) trigger_ : 0D; }
     set {
-      Trigger_ = value;
+      trigger_ = value;
       triggerCase_ = TriggerOneofCase.TimeoutTrigger;
     }
   }
@@ -1566,9 +1566,9 @@ public sealed partial class TriggerSettings : pb::IMessage<TriggerSettings>
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public global::Kvaser.CanKing.Protos.Measurement.FrameReceivedTrigger FrameReceivedTrigger {
-    get { return triggerCase_ == TriggerOneofCase.FrameReceivedTrigger ? (global::Kvaser.CanKing.Protos.Measurement.FrameReceivedTrigger) Trigger_ : null; }
+    get { return triggerCase_ == TriggerOneofCase.FrameReceivedTrigger ? (global::Kvaser.CanKing.Protos.Measurement.FrameReceivedTrigger) trigger_ : null; }
     set {
-      Trigger_ = value;
+      trigger_ = value;
       triggerCase_ = value == null ? TriggerOneofCase.None : TriggerOneofCase.FrameReceivedTrigger;
     }
   }
@@ -1578,9 +1578,9 @@ public sealed partial class TriggerSettings : pb::IMessage<TriggerSettings>
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public global::Kvaser.CanKing.Protos.Measurement.SignalValueTrigger SignalValueTrigger {
-    get { return triggerCase_ == TriggerOneofCase.SignalValueTrigger ? (global::Kvaser.CanKing.Protos.Measurement.SignalValueTrigger) Trigger_ : null; }
+    get { return triggerCase_ == TriggerOneofCase.SignalValueTrigger ? (global::Kvaser.CanKing.Protos.Measurement.SignalValueTrigger) trigger_ : null; }
     set {
-      Trigger_ = value;
+      trigger_ = value;
       triggerCase_ = value == null ? TriggerOneofCase.None : TriggerOneofCase.SignalValueTrigger;
     }
   }
@@ -1956,9 +1956,9 @@ public sealed partial class SourceNodeProperties : pb::IMessage<SourceNodeProper
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public global::Kvaser.CanKing.Protos.Measurement.ChannelSettings ChannelSettings {
-    get { return settingsCase_ == SettingsOneofCase.ChannelSettings ? (global::Kvaser.CanKing.Protos.Measurement.ChannelSettings) Settings_ : null; }
+    get { return settingsCase_ == SettingsOneofCase.ChannelSettings ? (global::Kvaser.CanKing.Protos.Measurement.ChannelSettings) settings_ : null; }
     set {
-      Settings_ = value;
+      settings_ = value;
       settingsCase_ = value == null ? SettingsOneofCase.None : SettingsOneofCase.ChannelSettings;
     }
   }
@@ -1968,9 +1968,9 @@ public sealed partial class SourceNodeProperties : pb::IMessage<SourceNodeProper
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public global::Kvaser.CanKing.Protos.Measurement.LogReplaySettings LogReplaySettings {
-    get { return settingsCase_ == SettingsOneofCase.LogReplaySettings ? (global::Kvaser.CanKing.Protos.Measurement.LogReplaySettings) Settings_ : null; }
+    get { return settingsCase_ == SettingsOneofCase.LogReplaySettings ? (global::Kvaser.CanKing.Protos.Measurement.LogReplaySettings) settings_ : null; }
     set {
-      Settings_ = value;
+      settings_ = value;
       settingsCase_ = value == null ? SettingsOneofCase.None : SettingsOneofCase.LogReplaySettings;
     }
   }
@@ -1981,9 +1981,9 @@ public sealed partial class SourceNodeProperties : pb::IMessage<SourceNodeProper
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public global::Kvaser.CanKing.Protos.Measurement.PeriodicTransmissionSettings TrafficGeneratorSettings {
-    get { return settingsCase_ == SettingsOneofCase.TrafficGeneratorSettings ? (global::Kvaser.CanKing.Protos.Measurement.PeriodicTransmissionSettings) Settings_ : null; }
+    get { return settingsCase_ == SettingsOneofCase.TrafficGeneratorSettings ? (global::Kvaser.CanKing.Protos.Measurement.PeriodicTransmissionSettings) settings_ : null; }
     set {
-      Settings_ = value;
+      settings_ = value;
       settingsCase_ = value == null ? SettingsOneofCase.None : SettingsOneofCase.TrafficGeneratorSettings;
     }
   }
@@ -2021,9 +2021,9 @@ public sealed partial class DataProcessorNodeProperties : pb::IMessage<DataProce
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public global::Kvaser.CanKing.Protos.Measurement.CanMessageFilterSettings CanMessageFilterSettings {
-    get { return settingsCase_ == SettingsOneofCase.CanMessageFilterSettings ? (global::Kvaser.CanKing.Protos.Measurement.CanMessageFilterSettings) Settings_ : null; }
+    get { return settingsCase_ == SettingsOneofCase.CanMessageFilterSettings ? (global::Kvaser.CanKing.Protos.Measurement.CanMessageFilterSettings) settings_ : null; }
     set {
-      Settings_ = value;
+      settings_ = value;
       settingsCase_ = value == null ? SettingsOneofCase.None : SettingsOneofCase.CanMessageFilterSettings;
     }
   }
@@ -2033,9 +2033,9 @@ public sealed partial class DataProcessorNodeProperties : pb::IMessage<DataProce
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public global::Kvaser.CanKing.Protos.Measurement.DatabasesSettings DatabasesSettings {
-    get { return settingsCase_ == SettingsOneofCase.DatabasesSettings ? (global::Kvaser.CanKing.Protos.Measurement.DatabasesSettings) Settings_ : null; }
+    get { return settingsCase_ == SettingsOneofCase.DatabasesSettings ? (global::Kvaser.CanKing.Protos.Measurement.DatabasesSettings) settings_ : null; }
     set {
-      Settings_ = value;
+      settings_ = value;
       settingsCase_ = value == null ? SettingsOneofCase.None : SettingsOneofCase.DatabasesSettings;
     }
   }
@@ -2045,9 +2045,9 @@ public sealed partial class DataProcessorNodeProperties : pb::IMessage<DataProce
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public global::Kvaser.CanKing.Protos.Measurement.InterpreterSettings InterpreterSettings {
-    get { return settingsCase_ == SettingsOneofCase.InterpreterSettings ? (global::Kvaser.CanKing.Protos.Measurement.InterpreterSettings) Settings_ : null; }
+    get { return settingsCase_ == SettingsOneofCase.InterpreterSettings ? (global::Kvaser.CanKing.Protos.Measurement.InterpreterSettings) settings_ : null; }
     set {
-      Settings_ = value;
+      settings_ = value;
       settingsCase_ = value == null ? SettingsOneofCase.None : SettingsOneofCase.InterpreterSettings;
     }
   }
@@ -2057,9 +2057,9 @@ public sealed partial class DataProcessorNodeProperties : pb::IMessage<DataProce
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public global::Kvaser.CanKing.Protos.Measurement.ServiceExtensionSettings ExtensionSettings {
-    get { return settingsCase_ == SettingsOneofCase.ExtensionSettings ? (global::Kvaser.CanKing.Protos.Measurement.ServiceExtensionSettings) Settings_ : null; }
+    get { return settingsCase_ == SettingsOneofCase.ExtensionSettings ? (global::Kvaser.CanKing.Protos.Measurement.ServiceExtensionSettings) settings_ : null; }
     set {
-      Settings_ = value;
+      settings_ = value;
       settingsCase_ = value == null ? SettingsOneofCase.None : SettingsOneofCase.ExtensionSettings;
     }
   }

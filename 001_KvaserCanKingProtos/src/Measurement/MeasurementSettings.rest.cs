@@ -1045,7 +1045,7 @@ namespace Kvaser.CanKing.Protos.Measurement {
         = pb::FieldCodec.ForString(82);
     private readonly pbc::RepeatedField<string> protocols_ = new pbc::RepeatedField<string>();
 
-    private object Configuration_;
+    private object configuration_;
     public enum ConfigurationOneofCase {
       None = 0,
       CanConfiguration = 8,
@@ -1058,7 +1058,7 @@ namespace Kvaser.CanKing.Protos.Measurement {
 
     public void ClearConfiguration() {
       configurationCase_ = ConfigurationOneofCase.None;
-      Configuration_ = null;
+      configuration_ = null;
     }
 
     public override bool Equals(object other) {
@@ -2586,7 +2586,7 @@ namespace Kvaser.CanKing.Protos.Measurement {
 
     public const int J1939SettingsFieldNumber = 1;
 
-    private object Settings_;
+    private object settings_;
     public enum SettingsOneofCase {
       None = 0,
       J1939Settings = 1,
@@ -2598,7 +2598,7 @@ namespace Kvaser.CanKing.Protos.Measurement {
 
     public void ClearSettings() {
       settingsCase_ = SettingsOneofCase.None;
-      Settings_ = null;
+      settings_ = null;
     }
 
     public override bool Equals(object other) {
@@ -3422,7 +3422,7 @@ namespace Kvaser.CanKing.Protos.Measurement {
 
     public const int SignalValueTriggerFieldNumber = 4;
 
-    private object Trigger_;
+    private object trigger_;
     public enum TriggerOneofCase {
       None = 0,
       TimeoutTrigger = 2,
@@ -3436,7 +3436,7 @@ namespace Kvaser.CanKing.Protos.Measurement {
 
     public void ClearTrigger() {
       triggerCase_ = TriggerOneofCase.None;
-      Trigger_ = null;
+      trigger_ = null;
     }
 
     public override bool Equals(object other) {
@@ -4443,7 +4443,7 @@ namespace Kvaser.CanKing.Protos.Measurement {
     public const int IsDataGeneratorFieldNumber = 2;
     private bool isDataGenerator_;
 
-    private object Settings_;
+    private object settings_;
     public enum SettingsOneofCase {
       None = 0,
       ChannelSettings = 3,
@@ -4457,7 +4457,7 @@ namespace Kvaser.CanKing.Protos.Measurement {
 
     public void ClearSettings() {
       settingsCase_ = SettingsOneofCase.None;
-      Settings_ = null;
+      settings_ = null;
     }
 
     public override bool Equals(object other) {
@@ -4708,7 +4708,7 @@ namespace Kvaser.CanKing.Protos.Measurement {
 
     public const int ExtensionSettingsFieldNumber = 6;
 
-    private object Settings_;
+    private object settings_;
     public enum SettingsOneofCase {
       None = 0,
       CanMessageFilterSettings = 3,
@@ -4723,7 +4723,7 @@ namespace Kvaser.CanKing.Protos.Measurement {
 
     public void ClearSettings() {
       settingsCase_ = SettingsOneofCase.None;
-      Settings_ = null;
+      settings_ = null;
     }
 
     public override bool Equals(object other) {

@@ -178,8 +178,8 @@ internal sealed class StartStreamCommand : AsyncCommand<StartStreamCommand.Setti
             var client = new MeasurementService.MeasurementServiceClient(settings.Channel);
             // This opens the duplex call only. Nothing is subscribed until a request is written to
             // its request stream.
-            var response = client.SubscribeForData();
-            if (response == null)
+            var call = client.SubscribeForData();
+            if (call == null)
             {
                 AnsiConsole.MarkupLine("[red bold]Error:[/] The CanKingService didn't respond!");
                 return -1;
@@ -290,7 +290,7 @@ internal sealed class StartStreamCommand : AsyncCommand<StartStreamCommand.Setti
                 }
 
                 // The subscription request for the id is written here.
-                await response.RequestStream.WriteAsync(request);
+                await call.RequestStream.WriteAsync(request);
             }
 
             // Keyed by the protobuf identifier message, so lookups depend on value equality of Id,
@@ -362,21 +362,21 @@ internal sealed class StartStreamCommand : AsyncCommand<StartStreamCommand.Setti
                         }
                     }
 
-                    await response.RequestStream.WriteAsync(request);
+                    await call.RequestStream.WriteAsync(request);
                 }
             }
             else if (string.IsNullOrEmpty(settings.Id))
             {
                 // With neither an id nor signals, a request without frame ids subscribes to every
                 // frame.
-                await response.RequestStream.WriteAsync(new SubscribeForDataRequest { Preferences = settings.Preferences });
+                await call.RequestStream.WriteAsync(new SubscribeForDataRequest { Preferences = settings.Preferences });
             }
 
             // Frames are read on a background task so that the main thread can block on key
             // presses.
             var readTask = Task.Run(async () =>
             {
-                await foreach (var frames in response.ResponseStream.ReadAllAsync())
+                await foreach (var frames in call.ResponseStream.ReadAllAsync())
                 {
                     for (var i = 0; i < frames.Items.Count; i++)
                     {
@@ -516,7 +516,7 @@ internal sealed class StartStreamCommand : AsyncCommand<StartStreamCommand.Setti
             {
                 // Disposing the call ends the response stream, which lets the reader loop finish
                 // before the command returns.
-                response.Dispose();
+                call.Dispose();
                 await readTask.ConfigureAwait(false);
             }
             // Ending the call cancels the reader: its loop stops with a Cancelled RpcException, or

@@ -254,7 +254,7 @@ namespace Kvaser.KvrLib
         {
             var errBuffer = new byte[KvrLibDLL.MAX_ERR_BUFFER_SIZE];
 
-            var status = KvrLibDLL.kvrConfigVerifyXml(GetUTF8Bytes(xml_buffer), errBuffer, KvrLibDLL.MAX_ERR_BUFFER_SIZE);
+            var status = KvrLibDLL.kvrConfigVerifyXml(GetUTF8Bytes(xml_buffer), errBuffer, (uint)errBuffer.Length);
 
             err_buffer = GetUTF8String(errBuffer);
 
@@ -433,15 +433,15 @@ namespace Kvaser.KvrLib
         {
             address_list = null;
             var count = 0u;
-            // The array's length must match the capacity passed in the call below, or the native
-            // side could write past the array.
+            // The capacity passed in the call below is the array's length, so the native side
+            // cannot write past the array.
             var dll_address_list = new KvrLibDLL.kvrAddress[KvrLibDLL.MAX_ADDRESS_LIST_SIZE];
 
             Status status;
             fixed (KvrLibDLL.kvrAddress* p_dll_address_list = &dll_address_list[0])
             {
                 status = KvrLibDLL.kvrDiscoveryGetDefaultAddresses((IntPtr) p_dll_address_list,
-                    KvrLibDLL.MAX_ADDRESS_LIST_SIZE, out count, (uint)address_type_flags);
+                    (uint)dll_address_list.Length, out count, (uint)address_type_flags);
             }
 
             // On failure address_list stays null rather than empty, so callers must check the
@@ -649,7 +649,7 @@ namespace Kvaser.KvrLib
 
             // The error code is passed through unchanged. The return value is the status of the
             // lookup itself, not the error being described.
-            var status = KvrLibDLL.kvrGetErrorText(error, buffer, KvrLibDLL.MAX_STRING_SIZE);
+            var status = KvrLibDLL.kvrGetErrorText(error, buffer, (uint)buffer.Length);
 
             error_text = status == Status.OK ? GetUTF8String(buffer) : "";
 
@@ -977,7 +977,7 @@ namespace Kvaser.KvrLib
             KvrLibDLL.kvrCipherInfoElement _rsn_info = GetCipherInfoElementAsStruct(rsn_info);
 
             status = KvrLibDLL.kvrWlanGetSecurityText(buffer,
-                KvrLibDLL.MAX_SECURITY_STRING_LENGTH,
+                (uint)buffer.Length,
                 (uint) capability,
                 (uint) type_wpa,
                 _wpa_info,
